@@ -1,0 +1,38 @@
+using System;
+using System.Collections.Generic;
+using TaldaTor.Shared.Contacts;
+using TaldaTor.Shared.Interfaces;
+using TaldaTor.Shared.Support;
+
+namespace TaldaTor.Shared.Contacts
+{
+    /// <summary>
+    /// Finds and holds contact matches for people, reporting each person's result through
+    /// PersonMatchCompleted as it is found.
+    /// </summary>
+    public interface IContactMatcher
+    {
+        /// <summary>
+        /// Notifies that a person's match match has completed successfully.
+        /// </summary>
+        event EventHandler<PersonContactMatchesEventArgs> PersonMatchCompleted;
+
+        /// <summary>
+        /// Gets a table containing the matches for each person.
+        /// </summary>
+        IDictionary<PersonID, IList<IPersonContactsMatchScore>> Matches { get; }
+
+        /// <summary>
+        /// Causes matches to be found for each person in a sequence of people.
+        /// This method can be time-consuming.  The PersonMatchCompleted event
+        /// is raised asynchronously as each person's matches are found.
+        /// </summary>
+        /// <param name="dataService">The data service to use in this method.</param>
+        /// <param name="peopleToMatch">The list of persons for whom matches are sought.
+        /// The matches are added to the Matches dictionary.</param>
+        /// <param name="contactToMatch">The sequence of contacts to search
+        /// for matches.</param>
+        /// <param name="progressDlg">A progress dialog to report matching progress.</param>
+        void FindMatches(IDataService dataService, IList<PersonID> peopleToMatch, IList<IContact> contactToMatch, IMatchProgress progressDlg);
+    }
+}

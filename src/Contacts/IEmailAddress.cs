@@ -1,0 +1,7 @@
+namespace TaldaTor.Shared.Contacts
+{
+  public interface IEmailAddress
+  {
+    string Address { get; }
+  }
+} 

@@ -1,0 +1,259 @@
+using System;
+using TaldaTor.Shared.Interfaces;
+
+namespace TaldaTor.Shared.Extensions
+{
+	/// <summary>
+	/// Provides utility methods for IDate objects
+	/// </summary>
+	public static class DateExtensions
+	{
+		private const char STX = (char)0x02;		// STX is used to force numbers to be interpreted as text (putting STX in front of the number), e.g: '01 JAN 2000' is interpreted as a date with day 01, whereas '#012000' should be interpreted as year 12000, not the day of the month 12 (and most likely the year 2000 - whereas def interpretation might have been year 2012)
+		/// <summary>
+		/// Selects the low three bits of an encoded value, where the before and after flags are
+		/// read.
+		/// </summary>
+		internal const int PROXIMITY_MASK = 7;
+
+		/// <summary>
+		/// When both flags are set, before wins.
+		/// </summary>
+		internal const int kFTDDateModifierBefore = 1;
+		internal const int kFTDDateModifierAfter = 2;
+
+		public static void ClearDateHash()
+		{
+		}
+
+		/// <summary>
+		/// Reads what EncodeDate writes: one unsigned number, two numbers joined by ':' for a
+		/// range, or text. The numeric tests run first, so digit-only text needs the STX prefix to
+		/// come back as text.
+		/// </summary>
+		public static Date DecodeDate(this string s)
+		{
+			// Blank input gives null; this also guards s[0] below against an empty string.
+			if (string.IsNullOrWhiteSpace(s))
+				return null;
+			uint n; // integral
+			if (uint.TryParse(s, out n))
+				return Date.CreateInstance(n);
+
+			uint n2; // integral
+			string[] split = s.Split(':');
+			// Input such as "5:x", "1:2:3" or a negative number falls through to text.
+			if ((split.Length == 2) && uint.TryParse(split[0], out n) && uint.TryParse(split[1], out n2))
+				return Date.CreateInstance(n, n2);
+
+			if (s[0] == STX)
+				s = s.Substring(1);
+			return Date.CreateInstance(s);
+		}
+
+		public static string EncodeDate(this Date dt)
+		{
+			if (dt == null)
+				return null;
+			if (dt is DateRange)
+			{
+				uint? s = Date.Encode(((DateRange)dt).Begin);
+				uint? e = Date.Encode(((DateRange) dt).End);
+				// If Encode gives null for either end, .Value throws InvalidOperationException.
+				return string.Join(":", s.Value, e.Value);
+			}
+
+			if (dt is TextDate)
+			{
+				var text = ((TextDate) dt).Text;
+				uint n;
+				// "12000" is written with STX in front and decodes back as text rather than as an
+				// encoded number.
+				if (uint.TryParse(text, out n))
+					text = $"{STX}{text}";
+				return text;
+			}
+			else
+				return Date.Encode(dt).Value.ToString();
+		}
+
+		/// <summary>
+		/// Text, malformed input and null give 0. The uint-to-int cast is unchecked, so 4294967295
+		/// comes back as -1.
+		/// </summary>
+		[Obsolete]
+		public static int GetDate1(this string encoded)
+		{
+			uint n;
+			var enc = encoded;
+			if (enc == null) 
+                return 0;
+			if (uint.TryParse(enc, out n))
+				return (int)n;
+			var parts = enc.Split(':');
+			if ((parts.Length == 2) && uint.TryParse(parts[0], out n))
+				return (int)n;
+			return 0;
+		}
+		/// <summary>
+		/// Only a range has a second part; anything else gives 0.
+		/// </summary>
+		[Obsolete]
+		public static int GetDate2(this string encoded)
+		{
+			uint n;
+			var enc = encoded;
+			if (enc == null) 
+                return 0;
+			var parts = enc.Split(':');
+			if ((parts.Length == 2) && uint.TryParse(parts[1], out n))
+				return (int)n;
+			return 0;
+		}
+		/// <summary>
+		/// An encoded 11 masks to 3, which sets both flags, and gives -1 because before is tested
+		/// first.
+		/// </summary>
+		public static int GetDateModifier1(this string encoded)
+		{
+			var mod = (GetDate1(encoded) & PROXIMITY_MASK);
+			if ((mod & kFTDDateModifierBefore) != 0) 
+                return -1;
+		    return ((mod & kFTDDateModifierAfter) != 0) ? 1 : 0;
+		}
+		public static int GetDateModifier2(this string encoded)
+		{
+			var mod = (GetDate2(encoded) & PROXIMITY_MASK);
+			if ((mod & kFTDDateModifierBefore) != 0) 
+                return -1;
+		    return ((mod & kFTDDateModifierAfter) != 0) ? 1 : 0;
+		}
+	}
+
+	public static class StringCompareExtension
+	{
+
+        /// <summary>
+        /// Compares two strings based on the Damareu-Levenshtein distance between the two strings, returning an approximate "fuzzy" distance.
+        /// </summary>
+        /// <param name="original">The original string.</param>
+        /// <param name="modified">The modified string.</param>
+        /// <returns>A value representing the cost of changing one string to another.</returns>
+        /// <remarks>
+        /// This fuzzy matching algorithm is based on a common approach for approximate string matching called the Damareu-Levenshtein distance. It can be roughly
+        /// summarized as a measurement of the cost of operations it would take to convert string A to string B. Because of this technique, it is possible to compare against a given weighted set of 
+        /// strings to find a possible match.
+        /// </remarks>
+        /// <seealso cref="http://en.wikipedia.org/wiki/Damerau%E2%80%93Levenshtein_distance"/>
+        public static int EditDistanceDamareuLevenshtein(this String original, String modified)
+        {
+            // Two nulls return 0 here. A single null throws NullReferenceException at the Length
+            // checks.
+            if (original == modified)
+            {
+                // nothing more needs to be done, these strings are exact
+                return 0;
+            }
+            // For example, "" against "abc" gives 3.
+            if (original.Length == 0 || modified.Length == 0)
+            {
+                // we can exit early here as we know one of the strings has no data
+                return (original.Length == 0) ? modified.Length : original.Length;
+            }
+
+            // Uses (m+1)×(n+1) ints, so two 1000-char strings need about a million.
+            Int32[,] cost = new Int32[original.Length + 1, modified.Length + 1];
+            // add 1 to provide sentinel values that we'll use to pad the matrix
+            // The sentinel values represent the indices in our matrix that will all be 0
+
+            for (Int32 i = 1; i <= original.Length; i++)
+            {
+                cost[i, 0] = i;
+                for (Int32 j = 1; j <= modified.Length; j++)
+                {
+                    // cost of replacement, case is important here
+                    Int32 replacement = (modified[j - 1] == original[i - 1]) ? 0 : 1;
+
+                    // pad sentinel, cast to string for case sensitivity
+                    if (i == 1)
+                    {
+                        // Row 0 is filled during the first pass, before cost[1, j] reads cost[0,
+                        // j]; cost[0, 0] stays 0.
+                        cost[0, j] = j;
+                    }
+
+                    cost[i, j] = Math.Min(
+                        Math.Min(
+                            cost[i - 1, j] + 1,
+                            cost[i, j - 1] + 1),
+                            cost[i - 1, j - 1] + replacement
+                        );
+
+                    // An adjacent swap counts as one edit: "ab" to "ba" gives 1, where
+                    // EditDistanceLevenshtein gives 2.
+                    if (i > 1 && j > 1 && original[i - 1] == modified[j - 2] && original[i - 2] == modified[j - 1])
+                    {
+                        cost[i, j] = Math.Min(cost[i, j], cost[i - 2, j - 2] + replacement);
+                    }
+                }
+            }
+            // the result will be pushed to the bottom corner of the matrix
+            return cost[original.Length, modified.Length];
+        }
+
+        /// <summary>
+        /// Compares two strings based on the Levenshtein distance between the two strings, returning an approximate "fuzzy" distance.
+        /// </summary>
+        /// <param name="original">The original string.</param>
+        /// <param name="modified">The modified string.</param>
+        /// <returns>A value representing the cost of changing one string to another.</returns>
+        /// <remarks>
+        /// This fuzzy matching algorithm is based on a common approach for approximate string matching called the Levenshtein distance. It can be roughly
+        /// summarized as a measurement of the cost of operations it would take to convert string A to string B. Because of this technique, it is possible to compare against a given weighted set of 
+        /// strings to find a possible match.
+        /// </remarks>
+        /// <seealso cref="https://en.wikipedia.org/wiki/Levenshtein_distance"/>
+        public static int EditDistanceLevenshtein(this String original, String modified)
+        {
+            if (original == modified)
+            {
+                // nothing more needs to be done, these strings are exact
+                return 0;
+            }
+            if (original.Length == 0 || modified.Length == 0)
+            {
+                // we can exit early here as we know one of the strings has no data
+                return (original.Length == 0) ? modified.Length : original.Length;
+            }
+
+            Int32[,] cost = new Int32[original.Length + 1, modified.Length + 1];
+            // add 1 to provide sentinel values that we'll use to pad the matrix
+            // The sentinel values represent the indices in our matrix that will all be 0
+
+            for (Int32 i = 1; i <= original.Length; i++)
+            {
+                cost[i, 0] = i;
+                for (Int32 j = 1; j <= modified.Length; j++)
+                {
+                    // cost of replacement, case is important here
+                    Int32 replacement = (modified[j - 1] == original[i - 1]) ? 0 : 1;
+
+                    // pad sentinel, cast to string for case sensitivity
+                    if (i == 1)
+                    { 
+                        cost[0, j] = j;
+                    }
+
+                    // Comparison is case-sensitive and char by char; "kitten" to "sitting" gives
+                    // 3.
+                    cost[i, j] = Math.Min(
+                        Math.Min(
+                            cost[i - 1, j] + 1, 
+                            cost[i, j - 1] + 1), 
+                        cost[i - 1, j - 1] + replacement);
+                }
+            }
+            // the result will be pushed to the bottom corner of the matrix
+            return cost[original.Length, modified.Length];
+        }
+	}
+}
