@@ -99,8 +99,8 @@ namespace TaldaTor.Shared.Interfaces
 			Place = place;
 			Type = type;
 			// Privacy defaults from the type flags: a type whose Info carries
-			// FactTypeInfo.IsPrivate makes every fact built through these constructors private.
-			IsPrivate = ((type.Info & FactTypeInfo.IsPrivate) > 0);
+			// FactTypeInfo.Private makes every fact built through these constructors private.
+			IsPrivate = ((type.Info & FactTypeInfo.Private) > 0);
 		}
 		#endregion Construction and tear-down
 
