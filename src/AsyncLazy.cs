@@ -13,7 +13,7 @@ namespace TaldaTor.Shared
         /// Task&lt;Task&lt;T&gt;&gt; into a Task&lt;T&gt;.
         /// </summary>
         public AsyncLazy(Func<Task<T>> taskFactory) : base(() =>
-           TaskExtensions.Unwrap(Task.Factory.StartNew(taskFactory)))
+           System.Threading.Tasks.TaskExtensions.Unwrap(Task.Factory.StartNew(taskFactory)))
         { }
 
 

@@ -4,21 +4,20 @@ using System.Windows;
 namespace TaldaTor.Shared
 {
     /// <summary>
-    /// Class to provide general tools for a CropRect.
-    /// See "How to crop an image in WPF IN MVVM way" for this
-    /// https://www.codeproject.com/Articles/200737/How-to-crop-an-image-in-WPF-and-WPF-IN-MVVM-way
+    /// An immutable crop rectangle in image pixels, apart from CroppedFileHash, which is settable.
     /// </summary>
     public class CropRect: ICropShape, ICloneable
     {
-        public string Type
-        {
-            get
-            {
-                return "rectangle";
-            }
-        }
+        #region Properties
+
+        /// <summary>
+        /// Must equal CropShapeTypes.Rectangle, because the JSON reader compares "type" against
+        /// that constant.
+        /// </summary>
+        public string Type { get { return "rectangle"; } }
 
         public int X { get; }
+
         public int Y { get; }
 
         public int Width { get; }
@@ -31,34 +30,46 @@ namespace TaldaTor.Shared
 
         public string OriginalFileHash { get; }
 
-        /// <summary>
-        /// This is the only mutable field that Equals and GetHashCode depend on. Changing it while
-        /// the rect sits in a hashed collection makes the rect impossible to find there.
-        /// </summary>
-        public string CroppedFileHash { get; set; } //in-cache
+        public string CroppedFileHash { get; set; }
+        #endregion
+
+        #region Constructors
 
         /// <summary>
-        /// The int casts truncate toward zero, so 10.9 becomes 10.
+        /// Initializes a new instance of the <see cref="CropRect"/> class.
         /// </summary>
-        public CropRect(Rect rectPixels, Size imageSizePixels, string fileHash, string croppedFileHash = null)
-            : this((int)rectPixels.X, (int)rectPixels.Y,
-            (int)rectPixels.Width, (int)rectPixels.Height,
-            (int)imageSizePixels.Width, (int)imageSizePixels.Height,
-            fileHash, croppedFileHash)
+        /// <param name="rectPixels">The rect pixels.</param>
+        /// <param name="imageSizePixels">The image size pixels.</param>
+        public CropRect(Rect rectPixels, Size imageSizePixels, string fileHash, string croppedFileHash = null) :
+            this((int) rectPixels.X, (int) rectPixels.Y,
+                (int) rectPixels.Width, (int) rectPixels.Height,
+                (int) imageSizePixels.Width, (int) imageSizePixels.Height, fileHash, croppedFileHash)
         {
         }
 
+
         /// <summary>
-        /// Image size is left at 0 x 0. The JSON converter flips Y against that height.
+        /// Initializes a new instance of the <see cref="CropRect"/> class.
         /// </summary>
-        public CropRect(int x, int y, int width, int height,
-            string fileHash, string croppedFileHash = null)
+        /// <param name="x">The x.</param>
+        /// <param name="y">The y.</param>
+        /// <param name="width">The width.</param>
+        /// <param name="height">The height.</param>
+        public CropRect(int x, int y, int width, int height, string fileHash, string croppedFileHash = null)
             : this(x, y, width, height, 0, 0, fileHash, croppedFileHash)
         {
         }
 
-        public CropRect(int x, int y, int width, int height, 
-            int imageWidthPixels, int imageHeightPixels, string fileHash, string croppedFileHash = null)
+        /// <summary>
+        /// Initializes a new instance of the <see cref="CropRect"/> class.
+        /// </summary>
+        /// <param name="x">The x.</param>
+        /// <param name="y">The y.</param>
+        /// <param name="width">The width.</param>
+        /// <param name="height">The height.</param>
+        /// <param name="imageWidthPixels">The image width pixels.</param>
+        /// <param name="imageHeightPixels">The image height pixels.</param>
+        public CropRect(int x, int y, int width, int height, int imageWidthPixels, int imageHeightPixels, string fileHash, string croppedFileHash = null)
         {
             X = x;
             Y = y;
@@ -71,7 +82,8 @@ namespace TaldaTor.Shared
         }
 
         /// <summary>
-        /// baseCropRect must not be null. It supplies the image size and both file hashes.
+        /// Copies the image size and both hashes from baseCropRect. A null base throws
+        /// NullReferenceException.
         /// </summary>
         public CropRect(int x, int y, int width, int height, ICropShape baseCropRect)
         {
@@ -85,66 +97,90 @@ namespace TaldaTor.Shared
             CroppedFileHash = baseCropRect.CroppedFileHash;
         }
 
+        #endregion
 
+        #region Equatable methods implementation
+
+        /// <summary>
+        /// Determines whether the specified <see cref="object"/>, is equal to this instance.
+        /// </summary>
+        /// <param name="obj">The <see cref="object"/> to compare with this instance.</param>
+        /// <returns>
+        ///   <c>true</c> if the specified <see cref="object"/> is equal to this instance; otherwise, <c>false</c>.
+        /// </returns>
         public override bool Equals(object obj)
         {
-            var oth = obj as CropRect;
-            if(oth == null)
+            CropRect rect = obj as CropRect;
+            if (rect == null)
                 return false;
 
-            // Type is constant for CropRect, so that check always passes between two CropRects.
-            return oth.Type == Type && 
-                oth.Height == Height && oth.Width == Width && 
-                oth.X == X && oth.Y == Y &&
-                oth.ImageWidthPixels == ImageWidthPixels &&
-                oth.ImageHeightPixels == ImageHeightPixels &&
-                oth.OriginalFileHash == OriginalFileHash &&
-                oth.CroppedFileHash == CroppedFileHash;
+            // Compares every field, including both hashes. Because CroppedFileHash is settable,
+            // changing it changes both equality and the hash code.
+            return rect.Type == Type && rect.Height == Height && rect.Width == Width &&
+                   rect.X == X && rect.Y == Y && rect.ImageWidthPixels == ImageWidthPixels &&
+                   rect.ImageHeightPixels == ImageHeightPixels && rect.OriginalFileHash == OriginalFileHash &&
+                   rect.CroppedFileHash == CroppedFileHash;
         }
 
         /// <summary>
-        /// Folds the same fields Equals compares, apart from the constant Type, so equal rects get
-        /// equal hash codes.
+        /// Returns a hash code for this instance.
         /// </summary>
+        /// <returns>
+        /// A hash code for this instance, suitable for use in hashing algorithms and data structures like a hash table. 
+        /// </returns>
         public override int GetHashCode()
         {
-            return (((((((unchecked(13 * 17) +
-                X.GetHashCode()) * 17 +
-                Y.GetHashCode()) * 17 +
-                Width.GetHashCode()) * 17 +
-                Height.GetHashCode()) * 17 +
-                ImageWidthPixels.GetHashCode()) * 17 +
-                ImageHeightPixels.GetHashCode()) * 17 +
-                (OriginalFileHash?.GetHashCode() ?? 0)) * 17 +
-                (CroppedFileHash?.GetHashCode() ?? 0);
-        }
-
-        #region ICloneable Members
-
-        /// <summary>
-        /// A shallow copy is enough, because every field is an int or an immutable string.
-        /// </summary>
-        public object Clone()
-        {
-            return this.MemberwiseClone();
+            // Wrapping overflow is intended, because the multiply-add chain exceeds int range for
+            // large values.
+            unchecked
+            {
+                var result = 13;
+                result = (result * 17) + X.GetHashCode();
+                result = (result * 17) + Y.GetHashCode();
+                result = (result * 17) + Width.GetHashCode();
+                result = (result * 17) + Height.GetHashCode();
+                result = (result * 17) + ImageWidthPixels.GetHashCode();
+                result = (result * 17) + ImageHeightPixels.GetHashCode();
+                // A null hash contributes 0, which matches Equals treating two nulls as equal.
+                result = (result * 17) + (OriginalFileHash?.GetHashCode()??0);
+                result = (result*17) + (CroppedFileHash?.GetHashCode() ?? 0);
+                return result;
+            }
         }
 
         #endregion
 
+        #region IClonable Members
+
         /// <summary>
-        /// The conversion keeps only position and size. Image size and hashes are dropped.
+        /// Creates a new object that is a copy of the current instance.
+        /// </summary>
+        /// <returns>
+        /// A new object that is a copy of this instance.
+        /// </returns>
+        public object Clone()
+        {
+            // A shallow copy. The string fields are immutable, so the copy can be changed
+            // independently through CroppedFileHash.
+            return MemberwiseClone();
+        }
+
+        #endregion
+
+        #region Conversion operators
+        /// <summary>
+        /// Keeps the stored X/Y as they are, with no axis flip.
         /// </summary>
         public static implicit operator Rect(CropRect cropRect)
         {
-            return new Rect((double)cropRect.X, (double)cropRect.Y, (double)cropRect.Width, (double)cropRect.Height);
+            return new Rect(cropRect.X, cropRect.Y, cropRect.Width, cropRect.Height);
         }
 
-        /// <summary>
-        /// The conversion keeps only position and size. Image size and hashes are dropped.
-        /// </summary>
         public static implicit operator System.Drawing.Rectangle(CropRect cropRect)
         {
             return new System.Drawing.Rectangle(cropRect.X, cropRect.Y, cropRect.Width, cropRect.Height);
         }
+
+        #endregion
     }
 }

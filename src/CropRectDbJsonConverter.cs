@@ -1,159 +1,182 @@
-using Newtonsoft.Json;
-using Newtonsoft.Json.Linq;
 using System;
 using System.Windows;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
 
 namespace TaldaTor.Shared
 {
     /// <summary>
-    /// Converts ICropShape to and from stored JSON. Y is flipped between a bottom-left origin in
-    /// storage and a top-left origin in memory.
+    /// Serializes and deserializes root person crop rectangle from and to json format
+    /// The format is compatible with db
     /// </summary>
     public class CropRectDbJsonConverter : JsonConverter
     {
-        const string kTypePropName = "type";
-        const string kXPropName = "x";
-        const string kYPropName = "y";
-        const string kWidthPropName = "width";
-        const string kHeightPropName = "height";
-        const string kImageWidthPixelsPropName = "imageWidthPixels";
-        const string kImageHeightPixelsPropName = "imageHeightPixels";
-        const string kFileHash = "fileHash";
-        const string kCroppedFileHash = "croppedFileHash";
+        #region Fields
+            const string kTypePropName = "type";
+            const string kXPropName = "x";
+            const string kYPropName = "y";
+            const string kWidthPropName = "width";
+            const string kHeightPropName = "height";
+            const string kImageWidthPixelsPropName = "imageWidthPixels";
+            const string kImageHeightPixelsPropName = "imageHeightPixels";
+            const string kFileHash = "fileHash";
+            const string kCroppedFileHash = "croppedFileHash";       
 
+        #endregion
+
+        #region Overrides of JsonConverter
+
+        /// <summary>
+        /// Determines whether this instance can convert the specified object type.
+        /// </summary>
+        /// <param name="objectType">Type of the object.</param>
+        /// <returns>
+        /// <c>true</c> if this instance can convert the specified object type; otherwise, <c>false</c>.
+        /// </returns>
+        /// 
         public override bool CanConvert(Type objectType)
         {
+            // Accepts every ICropShape, but WriteJson only handles CropRect and throws for any
+            // other shape.
             return typeof(ICropShape).IsAssignableFrom(objectType);
         }
 
-        public override object ReadJson(JsonReader reader, Type objectType,
-            object existingValue, JsonSerializer serializer)
+        /// <summary>
+        /// Reads the stored rectangle, whose y-axis is measured from the bottom of the image, and
+        /// returns a CropRect in top-down coordinates. Any type other than "rectangle" yields null.
+        /// </summary>
+        public override object ReadJson(JsonReader reader, Type objectType, object existingValue, JsonSerializer serializer)
         {
-            ICropShape cropShape = null;
-            var jo = JObject.Load(reader);
-            var type = jo.Property(kTypePropName).ToObject<string>();
-            // Only the "rectangle" type is read, matched without regard to case. Any other type
-            // returns null.
-            if (type.Equals("rectangle", StringComparison.OrdinalIgnoreCase))
+            ICropShape shape = null;
+            JObject josonObj = JObject.Load(reader);
+        
+            // check whether object have rectangle type
+            JProperty typeProp = josonObj.Property(kTypePropName);
+            // A missing "type" property leaves typeProp null, so this line throws
+            // NullReferenceException.
+            string type = typeProp.ToObject<string>();
+            if (type.Equals(CropShapeTypes.Rectangle, StringComparison.OrdinalIgnoreCase))
             {
-                // A property missing from the JSON leaves its default of 0 or an empty string.
                 int x = 0;
                 int y = 0;
                 int width = 0;
                 int height = 0;
-                int imgWidthPixels = 0, imgHeightPixels = 0;
-                string fileHash = string.Empty, croppedFileHash = string.Empty;
-
-                // Names match without regard to case and unknown properties are ignored. If a name
-                // appears twice, the last one wins.
-                foreach (var property in jo.Properties())
+                int imageWidthPixels = 0;
+                int imageHeightPixels = 0;
+                string fileHash = String.Empty;
+                string croppedFileHash = String.Empty;
+                // Property names match case-insensitively, unknown properties are ignored, and any
+                // missing value stays at 0 or an empty string.
+                foreach (JProperty prop in josonObj.Properties())
                 {
-                    var value = property.Value;
-                    if (IsPropNameEquals(property, kXPropName))
-                    {
-                        x = (int)value;
-                    }
-                    else if (IsPropNameEquals(property, kYPropName))
-                    {
-                        y = (int)value;
-                    }
-                    else if (IsPropNameEquals(property, kWidthPropName))
-                    {
-                        width = (int)value;
-                    }
-                    else if (IsPropNameEquals(property, kHeightPropName))
-                    {
-                        height = (int)value;
-                    }
-                    else if (IsPropNameEquals(property, kImageWidthPixelsPropName))
-                    {
-                        imgWidthPixels = (int)value;
-                    }
-                    else if (IsPropNameEquals(property, kImageHeightPixelsPropName))
-                    {
-                        imgHeightPixels = (int)value;
-                    }
-                    else if (IsPropNameEquals(property, kFileHash))
-                    {
-                        fileHash = (string)value;
-                    }
-                    else if (IsPropNameEquals(property, kCroppedFileHash))
-                    {
-                        croppedFileHash = (string)value;
-                    }
+                    JToken jsonVal = prop.Value;
+                    
+                    if (IsPropNameEquals(prop, kXPropName)) { x = (int) jsonVal; }
+                    else if (IsPropNameEquals(prop, kYPropName)) { y = (int) jsonVal; }
+                    else if (IsPropNameEquals(prop, kWidthPropName)) { width = (int) jsonVal; }
+                    else if (IsPropNameEquals(prop, kHeightPropName)) { height = (int) jsonVal; }
+                    else if (IsPropNameEquals(prop, kImageWidthPixelsPropName)) { imageWidthPixels = (int) jsonVal; }
+                    else if (IsPropNameEquals(prop, kImageHeightPixelsPropName)) { imageHeightPixels = (int) jsonVal; }
+                    else if (IsPropNameEquals(prop, kFileHash))
+                        fileHash = (string) jsonVal;
+                    else if (IsPropNameEquals(prop, kCroppedFileHash))
+                        croppedFileHash = (string) jsonVal;
                 }
 
-                // The flip needs the image height, so the rect and image size must come from the
-                // same JSON object. With height 0 the Y becomes -(y + height).
-                var imageSizePixels = new Size(imgWidthPixels, imgHeightPixels);
-                cropShape = new CropRect(
-                    FromMacRectToWinRect(new Rect(x, y, width, height), imageSizePixels),
+                // The image height is needed for the y flip. If it is missing (0), the result is y
+                // = -(y + height).
+                Size imageSizePixels = new Size(imageWidthPixels, imageHeightPixels);
+                // Example: with image height 1000 and stored y=100, height=200, the top-down y is
+                // 1000-(100+200)=700.
+                shape = new CropRect(FromMacRectToWinRect(new Rect(x, y, width, height), imageSizePixels),
                     imageSizePixels, fileHash, croppedFileHash);
-
             }
-            return cropShape;
+
+            return shape;
         }
 
-        static bool IsPropNameEquals(JProperty prop, string expectName)
+        /// <summary>
+        /// Determines whether json property equals to expect name. Case insensitive.
+        /// </summary>
+        /// <param name="prop">The prop.</param>
+        /// <param name="expectName">The expect name.</param>
+        /// <returns></returns>
+        private static bool IsPropNameEquals(JProperty prop, string expectName)
         {
             return prop.Name.Equals(expectName, StringComparison.OrdinalIgnoreCase);
         }
 
         public override void WriteJson(JsonWriter writer, object value, JsonSerializer serializer)
         {
-            // Only CropRect can be written. Any other ICropShape throws.
-            if (value is CropRect cropRect)
+            CropRect rect = value as CropRect;
+            if (rect != null)
             {
-                var imageSizePixels = new Size(cropRect.ImageWidthPixels, cropRect.ImageHeightPixels);
-                var winRectPixels = FromWinRectToMacRect((Rect)cropRect, imageSizePixels);
+                Size size = new Size(rect.ImageWidthPixels, rect.ImageHeightPixels);
+                // The flip mirrors the one used when reading, so a rectangle that is written and
+                // then read back keeps its coordinates when the image size is stored.
+                Rect rectMac = FromWinRectToMacRect((Rect)rect, size);
+                
                 writer.WriteStartObject();
-                WriteKeyValue(writer, kTypePropName, cropRect.Type);
-                // These casts lose nothing, because every component comes from int properties, and
-                // the flip adds and subtracts only ints.
-                WriteKeyValue(writer, kXPropName, (int)winRectPixels.X);
-                WriteKeyValue(writer, kYPropName, (int)winRectPixels.Y);
-                WriteKeyValue(writer, kWidthPropName, (int)winRectPixels.Width);
-                WriteKeyValue(writer, kHeightPropName, (int)winRectPixels.Height);
-                WriteKeyValue(writer, kImageWidthPixelsPropName, (int)imageSizePixels.Width);
-                WriteKeyValue(writer, kImageHeightPixelsPropName, (int)imageSizePixels.Height);
-                WriteKeyValue(writer, kFileHash, cropRect.OriginalFileHash);
-                WriteKeyValue(writer, kCroppedFileHash, cropRect.CroppedFileHash);
+                WriteKeyValue(writer, kTypePropName, rect.Type);
+                // Coordinates are truncated to int, so any fractional Rect value is lost.
+                WriteKeyValue(writer, kXPropName, (int)rectMac.X);
+                WriteKeyValue(writer, kYPropName, (int)rectMac.Y);
+                WriteKeyValue(writer, kWidthPropName, (int)rectMac.Width);
+                WriteKeyValue(writer, kHeightPropName, (int)rectMac.Height);
+                WriteKeyValue(writer, kImageWidthPixelsPropName, (int)size.Width);
+                WriteKeyValue(writer, kImageHeightPixelsPropName, (int)size.Height);
+                WriteKeyValue(writer, kFileHash, rect.OriginalFileHash);
+                WriteKeyValue(writer, kCroppedFileHash, rect.CroppedFileHash);
                 writer.WriteEndObject();
+                return;
             }
-            else
-                throw new Exception("Unknown crop shape type!");
+
+            // Any value that is not a CropRect, including null, ends up here.
+            throw new Exception("Unknown crop shape type!");
         }
 
-        static void WriteKeyValue<T>(JsonWriter writer, string propertyName, T value)
+        
+        /// <summary>
+        /// Writes the key value.
+        /// </summary>
+        /// <typeparam name="T"></typeparam>
+        /// <param name="writer">The writer.</param>
+        /// <param name="propertyName">Name of the property.</param>
+        /// <param name="value">The value.</param>
+        private static void WriteKeyValue<T>(JsonWriter writer, string propertyName, T value)
         {
             writer.WritePropertyName(propertyName);
             writer.WriteValue(value);
         }
 
         /// <summary>
-        /// Flips Y within the image height. With image height 100, y 10 and height 30, the new y is
-        /// 100 - (10 + 30) = 60.
+        /// Converts y-coordinate convention for crop rectangle from Windows to Mac-one
         /// </summary>
-        static Rect FromWinRectToMacRect(Rect rectPixels, Size imageSizePixels)
+        /// <param name="rectPixels">The rect pixels.</param>
+        /// <param name="imageSizePixels">The image size pixels.</param>
+        /// <returns></returns>
+        private static Rect FromWinRectToMacRect(Rect rectPixels, Size imageSizePixels)
         {
-            return new Rect(
-                rectPixels.Left,
-                imageSizePixels.Height - (rectPixels.Y + rectPixels.Height),
-                rectPixels.Width,
-                rectPixels.Height);
+            // Mirrors y about the image height: newY = H-(y+h). For example, H=1000, y=700, h=200
+            // gives 100.
+            return  new Rect(rectPixels.Left, imageSizePixels.Height - (rectPixels.Y + rectPixels.Height), 
+                                rectPixels.Width, rectPixels.Height);
         }
 
         /// <summary>
-        /// Same formula as the other flip. Applying it twice returns the original rect, so reading
-        /// and then writing round-trips.
+        /// Converts y-coordinate convention for crop rectangle from Mac to Windows-one
         /// </summary>
-        static Rect FromMacRectToWinRect(Rect rectPixels, Size imageSizePixels)
+        /// <param name="rectPixels">The rect pixels.</param>
+        /// <param name="imageSizePixels">The image size pixels.</param>
+        /// <returns></returns>
+        private static Rect FromMacRectToWinRect(Rect rectPixels, Size imageSizePixels)
         {
-            return new Rect(
-                rectPixels.Left,
-                imageSizePixels.Height - (rectPixels.Y + rectPixels.Height),
-                rectPixels.Width,
-                rectPixels.Height);
+            // The same formula as the Windows-to-Mac direction, because flipping twice returns the
+            // original value, so one transform serves both ways.
+            return new Rect(rectPixels.Left, imageSizePixels.Height - (rectPixels.Y + rectPixels.Height),
+                rectPixels.Width, rectPixels.Height);
         }
+
+        #endregion
     }
 }

@@ -1,11 +1,13 @@
 namespace TaldaTor.Shared
 {
-  public static class CropShapeTypes
-  {
     /// <summary>
-    /// A const is copied into calling assemblies at compile time, so changing it means rebuilding
-    /// those assemblies.
+    /// The shape types declaration. 
     /// </summary>
-    public const string Rectangle = "rectangle";
-  }
+    public static class CropShapeTypes
+    {
+        /// <summary>
+        /// The reader matches this value case-insensitively, and it must match CropRect.Type.
+        /// </summary>
+        public const string Rectangle = "rectangle";
+    }
 }

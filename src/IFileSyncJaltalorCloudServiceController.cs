@@ -2,23 +2,43 @@ using System;
 
 namespace TaldaTor.Shared
 {
-  /// <summary>Controling service status in the cloud.</summary>
-  public interface IFileSyncJaltalorCloudServiceController
-  {
-    event EventHandler<bool> IsSyncSuspendChanged;
-
-    /// <summary>Suspends syncronizing service for the database.</summary>
-    /// <returns>This and LSB (number of remaining suspends).</returns>
-    int SuspendSync();
-
-    /// <summary>Resumes syncronizing service for the database.</summary>
-    /// <returns>This and LSB (number of remaining suspends).</returns>
-    int ResumeSync();
-
     /// <summary>
-    /// Suspends are counted, as the SuspendSync result shows. Sync stays suspended until every
-    /// SuspendSync has a matching ResumeSync.
+    /// Suspending and resuming return int even though the docs describe true/false, so callers must
+    /// read the meaning from each implementation.
     /// </summary>
-    bool IsSyncSuspended { get; }
-  }
+    public interface IFileSyncJaltalorCloudServiceController
+    {
+        /// <summary>
+        /// To control whether the backgroud file sync with JALTALOR Cloud cloud service is suspended or resumed.
+        /// Only works after file sync has been configured with <see cref="TaldaTor.Manager.JaltalorCloudServiceManager.Setup"/>
+        /// </summary>
+        /// true - suspended; false - not suspended.
+        /// 
+        event EventHandler<bool> IsSyncSuspendChanged;
+
+        /// <summary>
+        /// Suspend the background sync. 
+        /// </summary>
+        /// 
+        /// <returns> true if the sync is suspended; false if already suspended</returns>
+        /// 
+        int SuspendSync();
+
+        /// <summary>
+        /// Resume the background sync.
+        /// </summary>
+        ///
+        /// <returns> true if the sync is resumed; false if already resumed</returns>
+        ///
+        /// 
+        int ResumeSync();
+
+        /// <summary>
+        /// To query whether the file sync with cloud service is suspended or not
+        /// This doesn't query the sync status
+        /// </summary>
+        /// true - suspended; false - not suspended.
+        /// 
+        bool IsSyncSuspended { get; }
+    }
 }

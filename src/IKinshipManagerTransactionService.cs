@@ -1,14 +1,23 @@
 namespace TaldaTor.Shared
 {
-  public interface IKinshipManagerTransactionService
-  {
     /// <summary>
-    /// Each BeginTransaction is expected to end in CommitTransaction or RollbackTransaction.
+    /// Groups kinship manager changes so that they are either committed or rolled back together.
     /// </summary>
-    void BeginTransaction();
+    public interface IKinshipManagerTransactionService
+    {
+        /// <summary>
+        /// Beginnings kinship manager transaction.
+        /// </summary>
+        void BeginTransaction();
 
-    void CommitTransaction();
+        /// <summary>
+        /// Commits kinship manager transaction.
+        /// </summary>
+        void CommitTransaction();
 
-    void RollbackTransaction();
-  }
+        /// <summary>
+        /// Rollbacks kinship manager transaction.
+        /// </summary>
+        void RollbackTransaction();
+    }
 }

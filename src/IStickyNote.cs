@@ -3,10 +3,8 @@ using System;
 
 namespace TaldaTor.Shared
 {
-  public interface IStickyNote : IIdentifiable<int>
+  public partial interface IStickyNote : IIdentifiable<int>
   {
-    string Text { get; set; }
-
     string AuthorID { get; set; }    
 
     string Author { get; set; }

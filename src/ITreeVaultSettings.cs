@@ -2,37 +2,43 @@ using System;
 
 namespace TaldaTor.Shared
 {
-  public interface ITreeVaultSettings
-  {
-    event Action TreeVaultChanged;
-
     /// <summary>
-    /// Nullable flags: null is a third state and must not be read as false.
+    /// Cloud backup settings; TreeVaultChanged tells listeners when they change.
     /// </summary>
-    bool? TreeVaultIncludeMedia { get; set; }
+    public interface ITreeVaultSettings
+    {
+        event Action TreeVaultChanged;
 
-    bool? TreeVaultAutoBackup { get; set; }
+        /// <summary>
+        /// Null means the user has not chosen yet.
+        /// </summary>
+        bool? TreeVaultIncludeMedia { get; set; }
 
-    bool TreeVaultMediaStartSyncing { get; set; }
+        /// <summary>
+        /// Null means unset; ResetTreeVaultAutoBackup brings it back to that state.
+        /// </summary>
+        bool? TreeVaultAutoBackup { get; set; }
 
-    Uri LastFileLocationURI { get; set; }
+        bool TreeVaultMediaStartSyncing { get; set; }
 
-    string LastMachine { get; set; }
+        Uri LastFileLocationURI { get; set; }
 
-    string LastTreeVaultLogin { get; set; }
+        string LastMachine { get; set; }
 
-    void ResetTreeVaultAutoBackup();
+        string LastTreeVaultLogin { get; set; }
 
-    string TreeVaultAccount { get; set; }
+        void ResetTreeVaultAutoBackup();
 
-    bool TreeVaultDisplayIsOfflineNotification { get; set; }
+        string TreeVaultAccount { get; set; }
 
-    /// <summary>
-    /// Nullable. TotalMediaSizeValidityFlag is read-only, so validity cannot be set through this
-    /// interface.
-    /// </summary>
-    long? TotalMediaSize { get; set; }
+        bool TreeVaultDisplayIsOfflineNotification { get; set; }
 
-    bool TotalMediaSizeValidityFlag { get; }
-  }
+        /// <summary>
+        /// Null means the total is not known; consult TotalMediaSizeValidityFlag before trusting a
+        /// value.
+        /// </summary>
+        long? TotalMediaSize { get; set; }
+
+        bool TotalMediaSizeValidityFlag { get; }
+    }
 }

@@ -2,38 +2,39 @@ using System.Threading;
 
 namespace TaldaTor.Shared
 {
-  public abstract class RefCountDisposable : IRefCountDisposable
-  {
     /// <summary>
-    /// Starts at one for the creator; each AddRef needs a matching Dispose, and the call that
-    /// reaches zero runs Dispose(true).
+    /// Disposable object shared by several owners; it is disposed when the last owner releases it.
     /// </summary>
-    private long _refCount = 1;
-
-    protected abstract void Dispose(bool disposing);
-
-    #region IRefCountDisposable Members
-
-    public void AddRef()
+    public abstract class RefCountDisposable : IRefCountDisposable
     {
-      Interlocked.Increment(ref _refCount);
-    }
+        /// <summary>
+        /// Starts at 1, because the creator holds the first reference.
+        /// </summary>
+        private long _refCount = 1;
 
-    public void Dispose()
-    {
-      var result = Interlocked.Decrement(ref _refCount);
-      if (result == 0)
-      {
-        Dispose(true);
-      }
-    }
+        protected abstract void Dispose(bool disposing);
 
-    public bool IsDisposed
-    {
-      // Extra Dispose calls push the count below zero, which also reads as disposed.
-      get { return Interlocked.Read(ref _refCount) <= 0; }
-    }
+        public void AddRef()
+        {
+            // Atomic, so owners on different threads can share the object without a lock.
+            Interlocked.Increment(ref _refCount);
+        }
 
-    #endregion
-  }
+        public void Dispose()
+        {
+            long refCount = Interlocked.Decrement(ref _refCount);
+            // Only the call that reaches exactly zero runs the cleanup, so extra Dispose calls
+            // push the count negative without disposing again.
+            if (refCount == 0)
+            {
+                Dispose(true);
+            }
+        }
+
+        public bool IsDisposed
+        {
+            // Reports disposed at zero or below, including after over-release.
+            get { return Interlocked.Read(ref _refCount) <= 0; }
+        }
+    }
 }

@@ -4,9 +4,8 @@ namespace TaldaTor.Shared
     /// ID is fixed when the note is constructed; every other field is freely settable and is not
     /// checked here.
     /// </summary>
-    public class StickyNote : IStickyNote, TaldaTor.Shared.Interfaces.IIdentifiable<int>
+    public partial class StickyNote : IStickyNote, TaldaTor.Shared.Interfaces.IIdentifiable<int>
     {
-        public int ID { get; private set; }
         public string Text { get; set; }
         public string AuthorID { get; set; }
         public string Author { get; set; }

@@ -7,11 +7,8 @@ namespace TaldaTor.Shared
   /// Notes are keyed by int ID; InnerCreate and InnerGetAll always throw, so notes come only
   /// through the queries below.
   /// </summary>
-  public abstract class StickyNoteManager : Manager2<int, IStickyNote, StickyNote>
+  public abstract partial class StickyNoteManager : Manager2<int, IStickyNote, StickyNote>
   {
-    public abstract event EventHandler<StickyNotesUpdatedEventArgs> StickyNotesUpdated;
-    public abstract event EventHandler<PersonStickyNoteCountChangedEventArgs> PersonStickyNoteCountChanged;
-
     public abstract int GetStickyNoteCount();
     public abstract int GetStickyNoteCount(StickyNoteProcessingStatus status);
     public abstract int GetReadStickyNoteCount();
@@ -30,7 +27,6 @@ namespace TaldaTor.Shared
     public abstract IList<IStickyNote> GetNotesByPersonId(int personId);
     public abstract IList<IStickyNote> GetNotesByPersonIds(IList<int?> personId);
     public abstract IList<IStickyNote> GetNotesByCreatorEmail(string creatorEmail);
-    public abstract bool? GetIsProcessedByStickyNoteId(int stickyNoteId);
     public abstract void RaiseCountChangedEvent(Int64 personId);
     public abstract void RaiseStickyNoteUpdateEvent(StickyNotesUpdatedEventArgs e);
     public abstract IList<int> GetStickyNotePersonIDs(bool includeArchived, bool includeUnassigned);

@@ -6,7 +6,7 @@ namespace TaldaTor.Shared.Contacts
     /// A client-defined source of personal information compatible with
     /// Windows Contacts including at least one email address and a name.
     /// </summary>
-    public interface IContact : System.IDisposable
+    public partial interface IContact : System.IDisposable
     {
         /// <summary>
         /// Returns a sequence of email addresses if any.

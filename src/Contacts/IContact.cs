@@ -6,12 +6,8 @@ namespace TaldaTor.Shared.Contacts
   /// <summary>
   /// Disposable, so each contact obtained must be disposed. Photo is untyped and needs a cast.
   /// </summary>
-  public interface IContact : IContactItem, IDisposable
+  public partial interface IContact : IContactItem, IDisposable
   {
-    IEnumerable<IEmailAddress> EmailAddresses { get; }
-
-    IName Name { get; }
-
     DateTime? Birthday { get; }
 
     object Photo { get; }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using TaldaTor.Shared.Contacts;
 using TaldaTor.Shared.Interfaces;
-using TaldaTor.Shared.Support;
 
 namespace TaldaTor.Shared.Contacts
 {
@@ -10,17 +9,12 @@ namespace TaldaTor.Shared.Contacts
     /// Finds and holds contact matches for people, reporting each person's result through
     /// PersonMatchCompleted as it is found.
     /// </summary>
-    public interface IContactMatcher
+    public partial interface IContactMatcher
     {
         /// <summary>
         /// Notifies that a person's match match has completed successfully.
         /// </summary>
         event EventHandler<PersonContactMatchesEventArgs> PersonMatchCompleted;
-
-        /// <summary>
-        /// Gets a table containing the matches for each person.
-        /// </summary>
-        IDictionary<PersonID, IList<IPersonContactsMatchScore>> Matches { get; }
 
         /// <summary>
         /// Causes matches to be found for each person in a sequence of people.

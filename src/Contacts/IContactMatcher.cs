@@ -4,10 +4,8 @@ using System.Threading;
 
 namespace TaldaTor.Shared.Contacts
 {
-  public interface IContactMatcher
+  public partial interface IContactMatcher
   {
-    event System.EventHandler<PersonContactMatchesEventArgs> PersonMatchCompleted;
-
     /// <summary>
     /// Keyed by PersonID; each entry holds the scores found for that person.
     /// </summary>

@@ -1,7 +1,16 @@
 namespace TaldaTor.Shared.Contacts
 {
-  public interface IEmailAddress
-  {
-    string Address { get; }
-  }
-} 
+    /// <summary>
+    /// An email address as stored in Windows Contacts or an equivalent client-defined
+    /// repository of contacts.  This package defines no methods on
+    /// Windows Contacts nor does this package depend upon them.
+    /// </summary>
+    public interface IEmailAddress
+    {
+        /// <summary>
+        /// The email address.
+        /// </summary>
+        string Address { get; }
+    }
+
+}

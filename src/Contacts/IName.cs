@@ -1,17 +1,39 @@
 namespace TaldaTor.Shared.Contacts
 {
-  public interface IName
-  {
-    string DisplayName { get; }
+    /// <summary>
+    /// A name as stored in Windows Contacts or an equivalent client-defined source
+    /// of contacts.  This interface depends in no way upon Windows Contacts.
+    /// </summary>
+    public interface IName
+    {
+        /// <summary>
+        /// The name as displayed to the user.
+        /// </summary>
+        string DisplayName { get; }
 
-    string Prefix { get; }
+        /// <summary>
+        /// The prefix of the person's name.
+        /// </summary>
+        string Prefix { get; }
 
-    string GivenName { get; }
+        /// <summary>
+        /// The given or first name of the person.
+        /// </summary>
+        string GivenName { get; }
 
-    string FamilyName { get; }
+        /// <summary>
+        /// The family or last name of the person.
+        /// </summary>
+        string FamilyName { get; }
 
-    string MiddleName { get; }
+        /// <summary>
+        /// The middle name of the person including the salutatory period if any.
+        /// </summary>
+        string MiddleName { get; }
 
-    string Suffix { get; }
-  }
-} 
+        /// <summary>
+        /// The Suffix of the person's name.
+        /// </summary>
+        string Suffix { get; }
+    }
+}

@@ -1,20 +1,24 @@
 using TaldaTor.Shared.Interfaces;
+
+using System;
 using System.Collections.Generic;
+
 
 namespace TaldaTor.Shared.Contacts
 {
-  public class PersonContactMatchesEventArgs : System.EventArgs
-  {
-    public PersonContactMatchesEventArgs(PersonID id, IList<IPersonContactsMatchScore> matches)
+    public class PersonContactMatchesEventArgs : EventArgs
     {
-      this.PersonId = id;
-      // Stores the caller's list itself, not a copy, so later changes to that list show through
-      // Matches.
-      this.Matches = matches;
+        /// <summary>
+        /// The matches are exposed as read-only enumeration. The list is kept as given.
+        /// </summary>
+        public PersonContactMatchesEventArgs(PersonID id, IList<IPersonContactsMatchScore> matches)
+        {
+            PersonId = id;
+            Matches = matches;
+        }
+
+        public PersonID PersonId { get; }
+
+        public IEnumerable<IPersonContactsMatchScore> Matches { get; }
     }
-
-    public PersonID PersonId { get; }
-
-    public IEnumerable<IPersonContactsMatchScore> Matches { get; }
-  }
-} 
+}

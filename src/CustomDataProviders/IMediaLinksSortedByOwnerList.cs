@@ -3,23 +3,35 @@ using System.Threading.Tasks;
 
 namespace TaldaTor.Shared.CustomDataProviders
 {
-  public interface IMediaLinksSortedByOwnerList : IRefCountDisposable
-  {
-    int Count { get; }
-
     /// <summary>
-    /// Returns a nullable struct; check HasValue before reading the link data.
+    /// A media link list ordered by owner, shared under reference counting, so it is released
+    /// through IRefCountDisposable rather than by a plain dispose.
     /// </summary>
-    MediaLinkData? GetDataByIndex(int index);
+    public interface IMediaLinksSortedByOwnerList : IRefCountDisposable
+    {
+        int Count { get; }
 
-    Task Update();
+        /// <summary>
+        /// Nullable, so an index can yield no data.
+        /// </summary>
+        MediaLinkData? GetDataByIndex(int index);
 
-    int FindFirstFactIndex(int factId);
+        /// <summary>
+        /// Asynchronous refresh; Count and the index lookups reflect the list as of the last
+        /// completed update.
+        /// </summary>
+        Task Update();
 
-    int FindFirstCitationIndex(int citationId);
+        int FindFirstFactIndex(int factId);
 
-    int FindFirstPersonIndex(int personId);
+        int FindFirstCitationIndex(int citationId);
 
-    int FindIndex(int ownerId, Type OwnerType, int factId);
-  }
+        int FindFirstPersonIndex(int personId);
+
+        /// <summary>
+        /// The owner type narrows ownerId, because fact, citation and person ids are separate
+        /// number spaces.
+        /// </summary>
+        int FindIndex(int ownerId, Type OwnerType, int factId);
+    }
 }

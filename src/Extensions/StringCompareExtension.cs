@@ -1,121 +1,132 @@
 using System;
 
-
 namespace TaldaTor.Shared.Extensions
 {
-    public static class StringCompareExtension
-    {
-        /// <summary>
-        /// This is a dynamic programming implementation of the Damareu-Levenshtein algorythm
-        /// from wkiki page: https://en.wikipedia.org/wiki/Damerau%E2%80%93Levenshtein_distance#Distance_with_adjacent_transpositions
-        /// The main difference between Levenshtein algorithm is that Damareu-Levenshtein algorithm supports
-        /// transpositions: A sequence of two characters could be swapped.
-        /// <code>original.EditDistanceDamareuLevenshtein(modified) == modified.EditDistanceDamareuLevenshtein(original)</code> 
-        /// </summary>
-        /// <param name="original"></param>
-        /// <param name="modified"></param>
-        /// <returns></returns>
-        public static int EditDistanceDamareuLevenshtein(this string original, string modified)
-        {
-            // Equal strings, including two nulls, return 0. One null string with a different value
-            // throws on Length.
-            if(original == modified)
-            {
-                return 0;
-            }
-            // Turning an empty string into another takes one edit per character, for example ("",
-            // "abc") gives 3.
-            if(original.Length ==0 || modified.Length==0)
-            {
-                return Math.Max(original.Length, modified.Length);
-            }
-            int d;
-            // Cell [i,j] holds the distance between the first i characters of original and the
-            // first j characters of modified.
-            int[,] prevDistances = new int[original.Length + 1, modified.Length + 1];
-
-
-            // Row 0 is filled lazily while i==1, which is before it is first read, so the i==1
-            // pass must run before any other row.
-            for (int i = 1; i <= original.Length; i++)
-            {
-                prevDistances[i, 0] = i;
-                for (int j = 1; j <= modified.Length; j++)
-                {
-
-                    int cost = (modified[j - 1] == original[i - 1] ? 0 : 1);
-                    if (i == 1)
-                    {
-                        prevDistances[0, j] = j;
-                    }
-
-                    prevDistances[i, j] = Math.Min(Math.Min(prevDistances[i - 1, j] + 1, prevDistances[i, j - 1] + 1),
-                                         prevDistances[i - 1, j - 1] + cost);
-
-                    // An adjacent swap costs one edit. For example, "ab" to "ba" gives 1, where
-                    // plain Levenshtein gives 2.
-                    if ((i > 1) && (j > 1) && (original[i - 1] == modified[j - 2]) && (original[i - 2] == modified[j - 1]))
-                    {
-                        // This is the restricted variant, so no substring is edited more than
-                        // once. "ca" to "abc" gives 3.
-                        prevDistances[i, j] = Math.Min(prevDistances[i, j], prevDistances[i - 2, j - 2] + cost);
-
-                    }
-
-
-                }
-            }
-
-            d = prevDistances[original.Length, modified.Length];
-
-            return d;
-
-        }
-
-
+	public static class StringCompareExtension
+	{
 
         /// <summary>
-        /// The same table as above without the transposition step, so only inserts, deletes and
-        /// substitutions count.
+        /// Compares two strings based on the Damareu-Levenshtein distance between the two strings, returning an approximate "fuzzy" distance.
         /// </summary>
-        public static int EditDistanceLevenshtein(this string original, string modified)
+        /// <param name="original">The original string.</param>
+        /// <param name="modified">The modified string.</param>
+        /// <returns>A value representing the cost of changing one string to another.</returns>
+        /// <remarks>
+        /// This fuzzy matching algorithm is based on a common approach for approximate string matching called the Damareu-Levenshtein distance. It can be roughly
+        /// summarized as a measurement of the cost of operations it would take to convert string A to string B. Because of this technique, it is possible to compare against a given weighted set of 
+        /// strings to find a possible match.
+        /// </remarks>
+        /// <seealso cref="http://en.wikipedia.org/wiki/Damerau%E2%80%93Levenshtein_distance"/>
+        public static int EditDistanceDamareuLevenshtein(this String original, String modified)
         {
-
+            // Two nulls return 0 here. A single null throws NullReferenceException at the Length
+            // checks.
             if (original == modified)
             {
+                // nothing more needs to be done, these strings are exact
+                return 0;
+            }
+            // For example, "" against "abc" gives 3.
+            if (original.Length == 0 || modified.Length == 0)
+            {
+                // we can exit early here as we know one of the strings has no data
+                return (original.Length == 0) ? modified.Length : original.Length;
+            }
+
+            // Uses (m+1)×(n+1) ints, so two 1000-char strings need about a million.
+            Int32[,] cost = new Int32[original.Length + 1, modified.Length + 1];
+            // add 1 to provide sentinel values that we'll use to pad the matrix
+            // The sentinel values represent the indices in our matrix that will all be 0
+
+            for (Int32 i = 1; i <= original.Length; i++)
+            {
+                cost[i, 0] = i;
+                for (Int32 j = 1; j <= modified.Length; j++)
+                {
+                    // cost of replacement, case is important here
+                    Int32 replacement = (modified[j - 1] == original[i - 1]) ? 0 : 1;
+
+                    // pad sentinel, cast to string for case sensitivity
+                    if (i == 1)
+                    {
+                        // Row 0 is filled during the first pass, before cost[1, j] reads cost[0,
+                        // j]; cost[0, 0] stays 0.
+                        cost[0, j] = j;
+                    }
+
+                    cost[i, j] = Math.Min(
+                        Math.Min(
+                            cost[i - 1, j] + 1,
+                            cost[i, j - 1] + 1),
+                            cost[i - 1, j - 1] + replacement
+                        );
+
+                    // An adjacent swap counts as one edit: "ab" to "ba" gives 1, where
+                    // EditDistanceLevenshtein gives 2.
+                    if (i > 1 && j > 1 && original[i - 1] == modified[j - 2] && original[i - 2] == modified[j - 1])
+                    {
+                        cost[i, j] = Math.Min(cost[i, j], cost[i - 2, j - 2] + replacement);
+                    }
+                }
+            }
+            // the result will be pushed to the bottom corner of the matrix
+            return cost[original.Length, modified.Length];
+        }
+
+        /// <summary>
+        /// Compares two strings based on the Levenshtein distance between the two strings, returning an approximate "fuzzy" distance.
+        /// </summary>
+        /// <param name="original">The original string.</param>
+        /// <param name="modified">The modified string.</param>
+        /// <returns>A value representing the cost of changing one string to another.</returns>
+        /// <remarks>
+        /// This fuzzy matching algorithm is based on a common approach for approximate string matching called the Levenshtein distance. It can be roughly
+        /// summarized as a measurement of the cost of operations it would take to convert string A to string B. Because of this technique, it is possible to compare against a given weighted set of 
+        /// strings to find a possible match.
+        /// </remarks>
+        /// <seealso cref="https://en.wikipedia.org/wiki/Levenshtein_distance"/>
+        public static int EditDistanceLevenshtein(this String original, String modified)
+        {
+            if (original == modified)
+            {
+                // nothing more needs to be done, these strings are exact
                 return 0;
             }
             if (original.Length == 0 || modified.Length == 0)
             {
-                return Math.Max(original.Length, modified.Length);
+                // we can exit early here as we know one of the strings has no data
+                return (original.Length == 0) ? modified.Length : original.Length;
             }
 
-            int d;
-            int[,] prevDistances = new int[original.Length + 1, modified.Length + 1];
+            Int32[,] cost = new Int32[original.Length + 1, modified.Length + 1];
+            // add 1 to provide sentinel values that we'll use to pad the matrix
+            // The sentinel values represent the indices in our matrix that will all be 0
 
-
-            for (int i = 1; i <= original.Length; i++)
+            for (Int32 i = 1; i <= original.Length; i++)
             {
-                prevDistances[i, 0] = i;
-                for (int j = 1; j <= modified.Length; j++)
+                cost[i, 0] = i;
+                for (Int32 j = 1; j <= modified.Length; j++)
                 {
+                    // cost of replacement, case is important here
+                    Int32 replacement = (modified[j - 1] == original[i - 1]) ? 0 : 1;
 
-                    int cost = (modified[j - 1] == original[i - 1] ? 0 : 1);
+                    // pad sentinel, cast to string for case sensitivity
                     if (i == 1)
-                    {
-                        prevDistances[0, j] = j;
+                    { 
+                        cost[0, j] = j;
                     }
 
-                    prevDistances[i, j] = Math.Min(Math.Min(prevDistances[i - 1, j] + 1, prevDistances[i, j - 1] + 1),
-                                         prevDistances[i - 1, j - 1] + cost);                  
-
+                    // Comparison is case-sensitive and char by char; "kitten" to "sitting" gives
+                    // 3.
+                    cost[i, j] = Math.Min(
+                        Math.Min(
+                            cost[i - 1, j] + 1, 
+                            cost[i, j - 1] + 1), 
+                        cost[i - 1, j - 1] + replacement);
                 }
             }
-
-            d = prevDistances[original.Length, modified.Length];
-
-            return d;
-
+            // the result will be pushed to the bottom corner of the matrix
+            return cost[original.Length, modified.Length];
         }
-    }
+	}
 }

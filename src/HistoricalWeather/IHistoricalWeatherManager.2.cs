@@ -8,13 +8,8 @@ namespace TaldaTor.Shared.HistoricalWeather
     /// Gatekeeper for historical weather lookups: login, connection and service state decide
     /// whether requests can be made.
     /// </summary>
-    public interface IHistoricalWeatherManager
+    public partial interface IHistoricalWeatherManager
     {
-        bool IsEnabled { get; }
-
-        // IsExpired can be null, if it hasn't been checked once with treevault
-        bool? IsExpired { get; }
-
         /// <summary>
         /// Login alone does not make the feature usable; TryEnable also checks that the service is
         /// available.

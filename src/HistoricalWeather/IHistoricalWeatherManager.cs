@@ -5,7 +5,7 @@ using System.Threading.Tasks;
 
 namespace TaldaTor.Shared.HistoricalWeather
 {
-  public interface IHistoricalWeatherManager
+  public partial interface IHistoricalWeatherManager
   {
     bool IsEnabled { get; }
 
@@ -15,25 +15,9 @@ namespace TaldaTor.Shared.HistoricalWeather
     /// </summary>
     bool? IsExpired { get; }
 
-    bool IsLoggedIn { get; }
-
-    bool IsConnected { get; }
-
-    bool? IsServiceUnavailable { get; }
-
-    /// <summary>Returns true of service is available and payment guide is not expired</summary>
-    Task<bool> TryEnable();
-
     /// <summary>
     /// Each response names its fact through FactId.
     /// </summary>
     Task<IEnumerable<IHistoricalWeatherResponse>> GetHistoricalWeather(IEnumerable<IFact> facts, CancellationToken ct);
-
-    /// <summary>Sets global connection manager</summary>
-    void SetConnectionManager(object connectionManager);
-
-    void ShowHistoricalWeatherNotFound(IFact fact);
-
-    void ShowHistoricalWeatherWindow(IFact fact);
   }
 } 

@@ -2,15 +2,18 @@ using TaldaTor.Shared.Interfaces;
 
 namespace TaldaTor.Shared.HistoricalWeather
 {
-  public interface IHistoricalWeatherResponse
-  {
     /// <summary>
-    /// Ties the response to one of the facts passed to GetHistoricalWeather.
+    /// One response per requested fact, tied back to its fact by FactId.
     /// </summary>
-    FactID FactId { get; }
+    public interface IHistoricalWeatherResponse
+    {
+        FactID FactId { get; }
 
-    HistoricalWeatherStatus Status { get; }
-
-    string HistoricalWeather { get; }
-  }
+        /// <summary>
+        /// Anything other than Ok means HistoricalWeather may be null.
+        /// </summary>
+        HistoricalWeatherStatus Status { get; }
+        
+        string HistoricalWeather { get; } 
+    }
 }

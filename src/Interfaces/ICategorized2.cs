@@ -1,10 +1,13 @@
+using TaldaTor.Shared.Data;
+
 namespace TaldaTor.Shared.Interfaces
 {
-  public interface ICategorized2<T> : ICategorized<T>
-  {
     /// <summary>
-    /// Adds to ICategorized a way to drop cached category data.
+    /// Adds cache invalidation to ICategorized, for use after categories change underneath a cached
+    /// result.
     /// </summary>
-    void ResetCategoryCache();
-  }
+    public interface ICategorized2<T> : ICategorized<T>
+    {
+     void ResetCategoryCache();
+    }
 }

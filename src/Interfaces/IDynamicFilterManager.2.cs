@@ -25,7 +25,7 @@ namespace TaldaTor.Shared.Interfaces
     /// ChartBoxesColoring.SetChartBoxesColoring() is invoked, or the person's
     /// color changes.
     /// </summary>
-    public interface IDynamicFilterManager
+    public partial interface IDynamicFilterManager
     {
         /// <summary>
         /// Indicates whether any person is color-coded with a non-transparent color.
@@ -51,15 +51,10 @@ namespace TaldaTor.Shared.Interfaces
         /// </summary>
         Color? GetColorForAncestors(long personId);
 
-        Color? GetColorForDescenders(long personId);
-        Color? GetColorForAncestorsDescendants(long personID);
-
         /// <summary>
         /// includeDescendants also applies the colors to the descendants of each colored ancestor.
         /// </summary>
         QuadColor? GetFourColorsForPerson(long personId, bool includeDescendants);
-
-        QuadColor? GetFourColorsForAncestorsDescendants(long personId, bool includeDescendants);
 
         /// <summary>
         /// Gets colors of the 4 roles for the person.
@@ -67,12 +62,6 @@ namespace TaldaTor.Shared.Interfaces
         /// </summary>
         /// <returns>List contains 4 colors for roles: [child, father, mother, spouse]</returns>
         IList<Color> GetColorsForPerson(int personId);
-
-        /// <summary>
-        /// Asynchronous form of the int overload; the token lets a caller drop a lookup it no
-        /// longer needs.
-        /// </summary>
-        Task<IList<Color>> GetColorsForPersonAsync(int personId, CancellationToken ct = default(CancellationToken));
 
         /// <summary>
         /// Sets the person's color.
@@ -88,8 +77,6 @@ namespace TaldaTor.Shared.Interfaces
         /// A null color clears the coloring instead of setting one.
         /// </summary>
         void ColorAllAncestors(IPerson rootPerson, Color? color, bool includeDescendants);
-
-        void ColorAllDescendants(IPerson rootPerson, Color? color);
 
         /// <summary>
         /// A null value clears the four-color scheme; includeDescendants widens it as in
@@ -116,10 +103,6 @@ namespace TaldaTor.Shared.Interfaces
         /// countPersons asks for member counts, which can cost more than listing groups alone.
         /// </summary>
         IEnumerable<IPersonGroupInfo> GetGroups(bool countPersons);
-
-        List<IColorGroupInfo> GetColorGroupsForPerson(IPerson person);
-
-        Task<List<IColorGroupInfo>> GetColorGroupsForPersonAsync(IPerson person, CancellationToken ct = default(CancellationToken));
 
         /// <summary>
         /// Gets all persons of an existed group.
@@ -155,28 +138,20 @@ namespace TaldaTor.Shared.Interfaces
         /// <param name="groupId">id of group</param>
         void DeleteGroup(long groupId);
 
-        void UpdateCustomGroup(long groupId, Color? color, string name);
-
         /// <summary>
         /// Group ids do not identify the starting person, so personId picks the line to search.
         /// </summary>
         long GetOldestAncestorIdInPersonGroup(long groupId, long personId);
-
-        void UpdateGroup(long groupId);
 
         /// <summary>
         /// Each PauseUpdate is expected to be followed by ResumeUpdate so that updates resume.
         /// </summary>
         void PauseUpdate();
 
-        void ResumeUpdate();
-
         /// <summary>
         /// DynamicFilterUpdated carries details of a change; DynamicFiltersInvalidated only tells
         /// listeners to rebuild all of their state.
         /// </summary>
         event EventHandler<DynamicFilterUpdateInfo> DynamicFilterUpdated;
-
-        event EventHandler DynamicFiltersInvalidated;
     }
 }

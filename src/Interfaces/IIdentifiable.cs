@@ -8,14 +8,11 @@ namespace TaldaTor.Shared.Interfaces
     int ID { get; }
   }
 
-  /// <summary>Inherits the capability to have a unique ID that can be compared to other items for equivalence and providing a setter for the ID.</summary>
-  /// <typeparam name="T">An IComparable type</typeparam>
-  public interface IIdentifiable<T> : IIdentifiable
+  public interface IIdentifiable<TID>
   {
     /// <summary>
-    /// Hides the int ID with a typed, settable one. Implementers supply both, and the reference
-    /// type decides which one a caller sees.
+    /// Read-only, so an object's ID cannot be reassigned through this interface.
     /// </summary>
-    new T ID { get; set; }
+    TID ID { get;}
   }
 }

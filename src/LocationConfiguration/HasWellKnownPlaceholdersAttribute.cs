@@ -7,7 +7,7 @@ namespace TaldaTor.Shared.LocationConfiguration
     /// use.
     /// </summary>
     [AttributeUsage(AttributeTargets.Property | AttributeTargets.Method)]
-    public class HasWellKnownPlaceholdersAttribute : Attribute
+    public partial class HasWellKnownPlaceholdersAttribute : Attribute
     {
         /// <summary>
         /// Passing no names gives an empty array, which means nothing needs to be filled in.
@@ -15,6 +15,7 @@ namespace TaldaTor.Shared.LocationConfiguration
         public HasWellKnownPlaceholdersAttribute(params string[] placeholderNames)
         {
             PlaceholderNames = placeholderNames;
+            Names = placeholderNames;
         }
 
         /// <summary>

@@ -4,16 +4,17 @@ using System.Globalization;
 namespace TaldaTor.Shared.LocationConfiguration
 {
     /// <summary>
-    /// Is itself an ILocationSet and can also build a set for any given culture.
+    /// An ILocationSet for CurrentCulture, which can build sets for other cultures.
     /// </summary>
-    public interface ILocationProvider : 
-        ILocationSet,
-        IDisposable
+    public interface ILocationProvider : ILocationSet, IDisposable
     {
         CultureInfo CurrentCulture { get; set; }
 
         ILocationSet CreateLocationSet(CultureInfo cultureInfo);
 
+        /// <summary>
+        /// Reload picks up changed location settings without creating a new provider.
+        /// </summary>
         void Reload();
     }
 }

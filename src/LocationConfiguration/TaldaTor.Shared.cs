@@ -3,7 +3,7 @@ using System;
 namespace TaldaTor.Shared.LocationConfiguration
 {
 /// <summary>与用户进行交互所需的资源 URL（如联系表单 URL）的访问器</summary>
-public interface ILocationSet : IDisposable
+public partial interface ILocationSet : IDisposable
 {
 /// <summary>
 ///Gets the URL to get an update for the Test Drive Program
@@ -138,9 +138,6 @@ Uri ReportABugURL { get; }
 ///</remarks>
 Uri GetAncestryURLForTreeAndPerson(string tree, string person);
 Uri CopilotFeedbackURL { get; }
-
-[HasWellKnownPlaceholders(new string[] { "platform" })]
-Uri TreeVaultAssistanceLearnMoreURL { get; }
 
 [HasWellKnownPlaceholders(new string[] { "platform" })]
 Uri TreeVaultAssistanceGuestAccessLearnMoreURL { get; }

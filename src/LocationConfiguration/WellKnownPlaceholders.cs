@@ -6,16 +6,8 @@ namespace TaldaTor.Shared.LocationConfiguration
     /// <summary>
     /// Names lists the placeholders the marked property or method accepts.
     /// </summary>
-    [AttributeUsage(AttributeTargets.Property | AttributeTargets.Method)]
-    public class HasWellKnownPlaceholdersAttribute : Attribute
+    public partial class HasWellKnownPlaceholdersAttribute : Attribute
     {
-        public 
-            HasWellKnownPlaceholdersAttribute(params string[] names)
-        {
-            Names = names;
-        }
-
-
         public IEnumerable<string> Names { get; }
     }
 

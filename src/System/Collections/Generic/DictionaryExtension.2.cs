@@ -11,7 +11,7 @@ using System.Linq;
 ///</summary>
 namespace System.Collections.Generic
 {
-    public static class DictionaryExtension
+    public static partial class DictionaryExtension
     {
         public static int GetContentHashCode<TKey, TValue>(this Dictionary<TKey, TValue> dict)
         {
@@ -36,65 +36,6 @@ namespace System.Collections.Generic
             });
         }
 
-        public static bool ContentEquals<TKey, TValue>(this Dictionary<TKey, TValue> dict1, Dictionary<TKey, TValue> dict2)
-        {
-            // The cast selects the IDictionary overload so that both overloads share one
-            // comparison.
-            return ContentEquals((IDictionary<TKey, TValue>) dict1, dict2);
-        }
-        
-        /// <summary>
-        /// True when both references are the same or both are null. A null first argument with a
-        /// non-null second one throws on Count.
-        /// </summary>
-        public static bool ContentEquals<TKey, TValue>(this IDictionary<TKey, TValue> dict1, IDictionary<TKey, TValue> dict2)
-        {
-            if (ReferenceEquals(dict1, dict2))
-                return true;
-            if (dict2 == null)
-                return false;
-            if (dict1.Count != dict2.Count)
-                return false;
-
-            var valueComparer = EqualityComparer<TValue>.Default;
-
-            TValue value;
-            // Since the counts match, finding every key of dict1 in dict2 with an equal value
-            // proves the two hold the same content.
-            foreach (var kvp in dict1)
-            {
-                if (!dict2.TryGetValue(kvp.Key, out value))
-                    return false;
-                
-                var valueType = kvp.Value?.GetType();
-                // Non-array values, including nulls, use the default comparer. Arrays fall through
-                // to an element-wise byte comparison.
-                if (valueType == null || !valueType.IsArray)
-                {
-                    if (!valueComparer.Equals(kvp.Value, value))
-                        return false;
-                }
-                else
-                {
-                    // Any array value is cast to byte[]. An array of another element type throws
-                    // InvalidCastException here.
-                    var bytes = (byte[]) (object) kvp.Value;
-                    // A null value in dict2 paired with an array in dict1 makes SequenceEqual
-                    // throw ArgumentNullException.
-                    if (bytes != null && !bytes.SequenceEqual((byte[]) (object) value))
-                        return false;
-                }
-                
-                
-            }
-            return true;
-        }
-
-        public static void Combine<TKey, TValue>(this Dictionary<TKey, TValue> dict1, Dictionary<TKey, TValue> dict2)
-        {
-            Combine((IDictionary<TKey, TValue>) dict1, dict2);
-        }
-        
         /// <summary>
         /// Copies every entry of dict2 into dict1, and on a duplicate key the value from dict2
         /// overwrites. dict2 is left unchanged.

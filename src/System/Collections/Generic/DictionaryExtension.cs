@@ -2,28 +2,8 @@ using System.Linq;
 
 namespace System.Collections.Generic
 {
-    public static class DictionaryExtension
+    public static partial class DictionaryExtension
     {
-
-        public static int GetContentHashCode<TKey, TValue>(this Dictionary<TKey, TValue> dict)
-        {
-
-            // The result follows the dictionary's enumeration order, so two dictionaries with
-            // equal contents hash the same only if they enumerate in the same order.
-            return dict.Aggregate(41, (int hashAccum, KeyValuePair<TKey, TValue> kvp) =>
-            {
-                    int keyHash = kvp.Key.GetHashCode();
-
-                    int valHash = kvp.Value == null ? 0 : kvp.Value.GetHashCode();
-
-                    hashAccum = (hashAccum * 59) + keyHash;
-                    if (valHash > 0)
-                        hashAccum = (hashAccum * 59) + valHash;
-
-                
-                return hashAccum;
-            });
-        }
 
         public static bool ContentEquals<TKey, TValue>(
             this Dictionary<TKey, TValue> dict1, Dictionary<TKey, TValue> dict2)
@@ -73,17 +53,6 @@ namespace System.Collections.Generic
             // The cast sends the call to the IDictionary overload, so the method does not call
             // itself.
             dict1.Combine((IDictionary<TKey, TValue>)dict2);
-        }
-
-        public static void Combine<TKey, TValue>(this IDictionary<TKey, TValue> dict1, IDictionary<TKey, TValue> dict2)
-        {
-            foreach (KeyValuePair<TKey, TValue> kvp in dict2)
-            {
-                // The indexer overwrites, so when both dictionaries have a key, the value from
-                // dict2 wins.
-                dict1[kvp.Key] = kvp.Value;
-            }
-            
         }
     }
 }
