@@ -58,8 +58,8 @@ namespace TaldaTor.Shared.Tests
         public void Default_SelfAndUnrelated_AndKindOfRelationship()
         {
             var me = new object();
-            Assert.Equal(Properties.Resources.Kinship_I, Text(Kinship(me, me, "I")));
-            Assert.Equal(Properties.Resources.KinshipUnrelated, Text(null));
+            Assert.Equal("self", Text(Kinship(me, me, "I")));
+            Assert.Equal("unrelated", Text(null));
             Assert.Equal("father", Text(Kinship(me, new object(), "F")));
 
             var adopted = new Mock<IKinship>();
