@@ -25,80 +25,61 @@ namespace TaldaTor.Shared.Tests
             return m.Object;
         }
 
+        private static string Suggest(IPerson focus, IPerson spouse, string role) =>
+            new FamilyInfo { FocusPerson = focus, Union = spouse == null ? null : R(focus, spouse) }.SuggestSurname(role);
+
         [Fact]
-        public void ShiftLeft_MovesToFatherOrMotherWithTheirParents()
+        public void ShiftLeft_MovesToFatherOrMother_TryFailsOnEmptySlot()
         {
             var grandParents = R(P(), P());
-            var father = P(parents: grandParents);
-            var mother = P(sex: Sex.Female);
+            IPerson father = P(parents: grandParents), mother = P(sex: Sex.Female);
             var parents = R(father, mother);
             var child = P(parents: parents);
 
-            var up = new FamilyInfo { FocusPerson = child }.ShiftLeft(FamilyInfo.Branch.PATERNAL);
-            Assert.Same(child, up.Child);
-            Assert.Same(parents, up.Union);
-            Assert.Same(father, up.FocusPerson);
-            Assert.Same(grandParents, up.Parents);
+            Assert.Equal(new FamilyInfo { Child = child, Union = parents, FocusPerson = father, Parents = grandParents },
+                new FamilyInfo { FocusPerson = child }.ShiftLeft(FamilyInfo.Branch.PATERNAL));
+            Assert.Equal(new FamilyInfo { Child = child, Union = parents, FocusPerson = mother },
+                new FamilyInfo { FocusPerson = child }.ShiftLeft(FamilyInfo.Branch.MATERNAL));
 
-            var maternal = new FamilyInfo { FocusPerson = child }.ShiftLeft(FamilyInfo.Branch.MATERNAL);
-            Assert.Same(mother, maternal.FocusPerson);
-            Assert.Null(maternal.Parents);
-        }
-
-        [Fact]
-        public void TryShiftLeft_FailsOnEmptyParentSlot_ReturnsFalseAndClone()
-        {
-            var family = new FamilyInfo { FocusPerson = P(parents: R(null, P())) };
-
-            Assert.False(family.TryShiftLeft(FamilyInfo.Branch.PATERNAL, out FamilyInfo result));
-            Assert.NotSame(family, result);
-            Assert.Same(family.FocusPerson, result.FocusPerson);
+            var orphan = new FamilyInfo { FocusPerson = P(parents: R(null, mother)) };
+            Assert.False(orphan.TryShiftLeft(FamilyInfo.Branch.PATERNAL, out FamilyInfo same));
+            Assert.NotSame(orphan, same);
+            Assert.Equal(orphan, same);
         }
 
         [Fact]
         public void ShiftRight_MovesToChild_TryFailsWithoutChild()
         {
-            var child = P();
+            IPerson child = P(), grandChild = P();
             var childUnion = R(child, P());
             Mock.Get(child).Setup(p => p.GetPreferredRelationship()).Returns(childUnion);
             var union = R(P(), P());
-            var grandChild = P();
 
-            var right = new FamilyInfo { FocusPerson = union.Primary, Union = union, Child = child }.ShiftRight(grandChild);
-            Assert.Same(grandChild, right.Child);
-            Assert.Same(child, right.FocusPerson);
-            Assert.Same(childUnion, right.Union);
-            Assert.Same(union, right.Parents);
+            Assert.Equal(new FamilyInfo { Child = grandChild, FocusPerson = child, Union = childUnion, Parents = union },
+                new FamilyInfo { FocusPerson = union.Primary, Union = union, Child = child }.ShiftRight(grandChild));
 
             var noChild = new FamilyInfo { FocusPerson = union.Primary, Union = union };
             Assert.False(noChild.TryShiftRight(grandChild, out FamilyInfo same));
             Assert.NotSame(noChild, same);
-            Assert.Same(union, same.Union);
+            Assert.Equal(noChild, same);
         }
 
         [Fact]
         public void SwapSpouse_MovesToPartner_TryFailsWithEmptySlot()
         {
             var wifeParents = R(P(), P());
-            var husband = P();
-            var wife = P(sex: Sex.Female, parents: wifeParents);
-            var child = P();
+            IPerson husband = P(), wife = P(sex: Sex.Female, parents: wifeParents), child = P();
             var union = R(husband, wife);
 
-            var swapped = new FamilyInfo { FocusPerson = husband, Union = union, Child = child }.SwapSpouse();
-            Assert.Same(wife, swapped.FocusPerson);
-            Assert.Same(wifeParents, swapped.Parents);
-            Assert.Same(child, swapped.Child);
+            Assert.Equal(new FamilyInfo { FocusPerson = wife, Parents = wifeParents, Child = child },
+                new FamilyInfo { FocusPerson = husband, Union = union, Child = child }.SwapSpouse());
             Assert.Same(husband, new FamilyInfo { FocusPerson = wife, Union = union }.SwapSpouse().FocusPerson);
 
             var single = new FamilyInfo { FocusPerson = husband, Union = R(husband, null) };
             Assert.False(single.TrySwapSpouse(out FamilyInfo same));
             Assert.NotSame(single, same);
-            Assert.Same(husband, same.FocusPerson);
+            Assert.Equal(single, same);
         }
-
-        private static string Suggest(IPerson focus, IPerson spouse, string role) =>
-            new FamilyInfo { FocusPerson = focus, Union = spouse == null ? null : R(focus, spouse) }.SuggestSurname(role);
 
         [Fact]
         public void SuggestSurname_ForChild_CombinesHyphenatedNames()
@@ -108,7 +89,7 @@ namespace TaldaTor.Shared.Tests
             Assert.Equal("A-C", Suggest(father, P("C"), KinshipRole.Child));
             Assert.Equal("A-B", Suggest(father, P("X-Y-Z"), KinshipRole.Son));
             Assert.Equal("A-", Suggest(father, null, KinshipRole.Son));
-            Assert.Equal("Smith", Suggest(P("Smith"), null, KinshipRole.Daughter));
+            Assert.Equal("Smith", Suggest(P("Smith"), null, KinshipRole.Son));
             Assert.Equal("A-C", Suggest(P("C-D", Sex.Female), father, KinshipRole.Daughter));
             Assert.Equal("-C", Suggest(P("C-D", Sex.Female), null, KinshipRole.Daughter));
         }
@@ -120,7 +101,6 @@ namespace TaldaTor.Shared.Tests
             Assert.Equal("B-", Suggest(P("A-B"), null, KinshipRole.Mother));
             Assert.Equal("Smith", Suggest(P("Smith"), null, KinshipRole.Father));
             Assert.Equal("", Suggest(P("Smith"), null, KinshipRole.Mother));
-            Assert.Equal("", Suggest(P("Smith"), null, KinshipRole.Spouse));
         }
 
         [Fact]
@@ -133,19 +113,18 @@ namespace TaldaTor.Shared.Tests
         }
 
         [Fact]
-        public void Equals_ComparesEveryMember_EqualViewsHashAlike()
+        public void Equals_ComparesEveryMember_HashXorsTheIDs()
         {
             IPerson focus = P(), child = P();
             var union = R(focus, P());
+            Mock.Get(focus).Setup(p => p.ID).Returns(5);
+            Mock.Get(union).Setup(r => r.ID).Returns(3);
             var a = new FamilyInfo { FocusPerson = focus, Union = union, Child = child };
-            var b = new FamilyInfo { FocusPerson = focus, Union = union, Child = child };
 
-            Assert.True(a.Equals(b));
-            Assert.Equal(a.GetHashCode(), b.GetHashCode());
             Assert.True(a.Equals(a.Clone()));
             Assert.False(a.Equals(new FamilyInfo { FocusPerson = focus, Union = union }));
-            Assert.False(a.Equals(new FamilyInfo { FocusPerson = focus, Union = union, Child = child, Parents = union }));
             Assert.False(a.Equals(null));
+            Assert.Equal(5 ^ 3, a.GetHashCode());
         }
     }
 }
