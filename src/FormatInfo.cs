@@ -12,7 +12,6 @@ namespace TaldaTor.Shared
   /// </summary>
   public class FormatInfo : IFormatProvider, ICustomFormatterEx
   {
-    private static readonly Dictionary<Type, FormatInfo> s_defaults = new Dictionary<Type, FormatInfo>();
     private static readonly Regex s_term = new Regex("[A-Za-z]+", RegexOptions.Compiled);
     private static readonly Regex s_whitespace = new Regex("\\s+", RegexOptions.Compiled);
 
@@ -34,16 +33,12 @@ namespace TaldaTor.Shared
     /// </summary>
     public static TFormat GetDefault<TObj, TFormat>() where TFormat : FormatInfo, new()
     {
-      lock (s_defaults)
-      {
-        FormatInfo result;
-        if (!s_defaults.TryGetValue(typeof(KeyValuePair<TObj, TFormat>), out result))
-        {
-          result = new TFormat();
-          s_defaults.Add(typeof(KeyValuePair<TObj, TFormat>), result);
-        }
-        return (TFormat)result;
-      }
+      return Default<TObj, TFormat>.Instance;
+    }
+
+    private static class Default<TObj, TFormat> where TFormat : FormatInfo, new()
+    {
+      public static readonly TFormat Instance = new TFormat();
     }
 
     public object GetFormat(Type formatType)
