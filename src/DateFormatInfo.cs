@@ -24,8 +24,7 @@ namespace TaldaTor.Shared
         if (arg is KeywordDate)
         {
           // A resource DateKeyword_<Name> gives the text when present, else the name itself.
-          string name = ((KeywordDate)arg).Keyword.ToString();
-          return Resources.ResourceManager.GetString("DateKeyword_" + name, Resources.Culture) ?? name;
+          return RelationshipFormatInfo.Format(((KeywordDate)arg).Keyword);
         }
         if (arg is DateRange)
         {

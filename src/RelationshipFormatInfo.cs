@@ -8,8 +8,9 @@ namespace TaldaTor.Shared
 	public class RelationshipFormatInfo : FormatInfo
 	{
 		/// <summary>
-		/// The text of an enum value such as a RelationshipNature or RelationshipStatus: the resource
-		/// named "&lt;EnumType&gt;_&lt;Name&gt;" when there is one, else the value's name.
+		/// The text of an enum value such as a RelationshipNature, RelationshipStatus, Sex or
+		/// DateKeyword: the resource named "&lt;EnumType&gt;_&lt;Name&gt;" when there is one, else
+		/// the value's name.
 		/// </summary>
 		public static string Format(object value)
 		{
