@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Text.RegularExpressions;
 
@@ -18,6 +20,13 @@ namespace TaldaTor.Shared.Interfaces
 		public FactTypeInfo Info;
 		#endregion Data members
 
+		/// <summary>
+		/// The name of each FactTypeID constant, by its value.
+		/// </summary>
+		private static readonly Dictionary<int, string> s_names = typeof(FactTypeID)
+			.GetFields(BindingFlags.Public | BindingFlags.Static)
+			.Where(field => field.IsLiteral)
+			.ToDictionary(field => (int)field.GetValue(null), field => field.Name);
 		private static readonly Regex s_innerCapital = new Regex("(?<=[a-z])(?=[A-Z])|(?<=[A-Z])(?=[A-Z][a-z])");
 
 		#region Construction and tear-down
@@ -48,15 +57,8 @@ namespace TaldaTor.Shared.Interfaces
 		/// </summary>
 		public static FactTypeData GetDefault(FactTypeID id)
 		{
-			FactTypeData data = new FactTypeData { ID = id, Name = string.Empty };
-			foreach (FieldInfo field in typeof(FactTypeID).GetFields(BindingFlags.Public | BindingFlags.Static))
-			{
-				if (field.IsLiteral && id.Equals((int)field.GetValue(null)))
-				{
-					data.Name = field.Name;
-					break;
-				}
-			}
+			string name;
+			FactTypeData data = new FactTypeData { ID = id, Name = s_names.TryGetValue(id, out name) ? name : string.Empty };
 			data.Label = data.ShortLabel = data.AbbreviatedLabel = s_innerCapital.Replace(data.Name, " ");
 			return data;
 		}
