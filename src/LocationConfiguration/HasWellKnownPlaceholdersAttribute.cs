@@ -15,7 +15,6 @@ namespace TaldaTor.Shared.LocationConfiguration
         public HasWellKnownPlaceholdersAttribute(params string[] placeholderNames)
         {
             PlaceholderNames = placeholderNames;
-            Names = placeholderNames;
         }
 
         /// <summary>

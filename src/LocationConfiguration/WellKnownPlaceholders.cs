@@ -8,7 +8,7 @@ namespace TaldaTor.Shared.LocationConfiguration
     /// </summary>
     public partial class HasWellKnownPlaceholdersAttribute : Attribute
     {
-        public IEnumerable<string> Names { get; }
+        public IEnumerable<string> Names { get { return PlaceholderNames; } }
     }
 
     /// <summary>
