@@ -7,35 +7,32 @@ using TaldaTor.Shared.Properties;
 namespace TaldaTor.Shared
 {
   /// <summary>
-  /// Formats dates. Under "G": a TextDate gives its text, a KeywordDate its keyword, a DateRange
+  /// Formats dates, under any format: a TextDate gives its text, a KeywordDate its keyword, a DateRange
   /// "Bet. {begin} and {end}", and an SDN date its present parts ("12 Mar 1850", "Mar 1850",
-  /// "1850") after the modifier's prefix. Other formats go to the base.
+  /// "1850") after the modifier's prefix. Other objects go to the base.
   /// </summary>
   public class DateFormatInfo : FormatInfo
   {
     protected override string InnerFormat(string format, object arg, IFormatProvider formatProvider)
     {
-      if (format == "G")
+      if (arg is TextDate)
       {
-        if (arg is TextDate)
-        {
-          return ((TextDate)arg).Text;
-        }
-        if (arg is KeywordDate)
-        {
-          // A resource DateKeyword_<Name> gives the text when present, else the name itself.
-          return RelationshipFormatInfo.Format(((KeywordDate)arg).Keyword);
-        }
-        if (arg is DateRange)
-        {
-          DateRange range = (DateRange)arg;
-          return string.Format(Resources.DateRangeFormat,
-            Format(format, range.Begin, formatProvider), Format(format, range.End, formatProvider));
-        }
-        if (arg is SDNDate)
-        {
-          return FormatSdnDate((SDNDate)arg);
-        }
+        return ((TextDate)arg).Text;
+      }
+      if (arg is KeywordDate)
+      {
+        // A resource DateKeyword_<Name> gives the text when present, else the name itself.
+        return RelationshipFormatInfo.Format(((KeywordDate)arg).Keyword);
+      }
+      if (arg is DateRange)
+      {
+        DateRange range = (DateRange)arg;
+        return string.Format(Resources.DateRangeFormat,
+          Format(format, range.Begin, formatProvider), Format(format, range.End, formatProvider));
+      }
+      if (arg is SDNDate)
+      {
+        return FormatSdnDate((SDNDate)arg);
       }
       return base.InnerFormat(format, arg, formatProvider);
     }

@@ -47,10 +47,17 @@ namespace TaldaTor.Shared
     }
 
     /// <summary>
-    /// Results of objects that give a cache key are kept per format and key, and reused.
+    /// Results of objects that give a cache key are kept per format and key, and reused. A provider that gives
+    /// another FormatInfo formats the argument instead.
     /// </summary>
     public string Format(string format, object arg, IFormatProvider formatProvider)
     {
+      // Another formatter handed in as the provider formats the argument in this one's place.
+      FormatInfo other = formatProvider == null ? null : formatProvider.GetFormat(typeof(ICustomFormatter)) as FormatInfo;
+      if (other != null && other != this)
+      {
+        return other.Format(format, arg, formatProvider);
+      }
       if (string.IsNullOrEmpty(format))
       {
         format = DefaultFormat;

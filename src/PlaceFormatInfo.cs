@@ -5,35 +5,24 @@ namespace TaldaTor.Shared
 {
   public class PlaceFormatInfo : FormatInfo
   {
-    public PlaceFormatInfo() : base()
-    {
-    }
-
-    public PlaceFormatInfo(string defaultFormat) : base(defaultFormat)
-    {
-    }
-
     /// <summary>
-    /// Under "G" a place name gives its Text, and a place its Name's text ("" without a name).
+    /// Under any format a place name gives its Text, and a place its Name's text ("" without a name).
     /// </summary>
     protected override string InnerFormat(string format, object arg, IFormatProvider formatProvider)
     {
-      if (format == "G")
+      IPlace place = arg as IPlace;
+      if (place != null)
       {
-        IPlace place = arg as IPlace;
-        if (place != null)
+        arg = place.Name;
+        if (arg == null)
         {
-          arg = place.Name;
-          if (arg == null)
-          {
-            return string.Empty;
-          }
+          return string.Empty;
         }
-        IPlaceName name = arg as IPlaceName;
-        if (name != null)
-        {
-          return name.Text ?? string.Empty;
-        }
+      }
+      IPlaceName name = arg as IPlaceName;
+      if (name != null)
+      {
+        return name.Text ?? string.Empty;
       }
       return base.InnerFormat(format, arg, formatProvider);
     }

@@ -73,6 +73,43 @@ namespace TaldaTor.Shared.Tests
             Assert.Equal("London", f.Format("d in p", Fact(null, London(), null), null));
         }
 
+        private class BracketDates : DateFormatInfo
+        {
+            protected override string InnerFormat(string format, object arg, System.IFormatProvider formatProvider)
+            {
+                return "[" + base.InnerFormat(format, arg, formatProvider) + "]";
+            }
+        }
+
+        private class QuotePlaces : PlaceFormatInfo
+        {
+            protected override string InnerFormat(string format, object arg, System.IFormatProvider formatProvider)
+            {
+                return "'" + base.InnerFormat(format, arg, formatProvider) + "'";
+            }
+        }
+
+        [Fact]
+        public void FactFormatInfo_UsesTheCallersDateAndPlaceFormatters()
+        {
+            var f = new FactFormatInfo { DateFormatter = new BracketDates(), PlaceFormatter = new QuotePlaces() };
+            var fact = Fact(Year1850(), London(), "baptised");
+            Assert.Equal("[1850] in 'London'; baptised", f.Format("G", fact, null));
+            Assert.Equal("Baptism: [1850]", f.Format("Lf: d", fact, null));
+            Assert.Equal("1850 in London; baptised", FactFormatInfo.Default.Format("G", fact, null));
+        }
+
+        [Fact]
+        public void DatesAndPlaces_AreFormattedUnderAnotherDefaultFormat()
+        {
+            var date = Date.CreateInstance(SDNDate.Encode(1907, 9, null, DateModifier.Before));
+            date.Formatter = new DateFormatInfo { DefaultFormat = "D" };
+            Assert.Equal("Bef. Sep 1907", date.ToString());
+            var place = London();
+            place.Formatter = new PlaceFormatInfo { DefaultFormat = "S" };
+            Assert.Equal("London", place.ToString());
+        }
+
         [Fact]
         public void FactTypeFormatInfo_LabelsAndDefaults_CachedById()
         {
