@@ -13,7 +13,7 @@ namespace TaldaTor.Shared
 
     /// <summary>
     /// The largest year whose 31 December still encodes below the keyword bit:
-    /// SDN(6770-12-31) = 4194115 &lt; 2^22 &lt;= SDN(6771-12-31).
+    /// SDN(6770-12-31) = 4194116 &lt; 2^22 &lt;= SDN(6771-12-31).
     /// </summary>
     public const int MaxYear = 6770;
 
@@ -63,11 +63,17 @@ namespace TaldaTor.Shared
     #endregion
 
     /// <summary>
-    /// Equal to any SDNDate (a DateRange, or a range's Begin, too) with the same code.
+    /// Equal to any SDNDate with the same code, so a range equals its Begin; two ranges must also share their End.
     /// </summary>
     public override bool Equals(Date date)
     {
-      return date is SDNDate && _code == ((SDNDate)date)._code;
+      if (!(date is SDNDate) || _code != ((SDNDate)date)._code)
+      {
+        return false;
+      }
+      DateRange range = this as DateRange;
+      DateRange otherRange = date as DateRange;
+      return range == null || otherRange == null || range.End.Equals((Date)otherRange.End);
     }
 
     /// <summary>

@@ -75,6 +75,17 @@ namespace TaldaTor.Shared.Tests
         }
 
         [Fact]
+        public void DateRanges_WithOtherEnds_AreUnequal_WhileARangeEqualsItsBegin()
+        {
+            var begin = Sdn(1914, 7, 28);
+            var war = Range(begin, Sdn(1918, 11, 11));
+            Assert.False(war.Equals(Range(begin, Sdn(1919, null, null))));
+            Assert.True(war.Equals(Range(begin, Sdn(1918, 11, 11))));
+            Assert.True(war.Equals(begin));
+            Assert.True(begin.Equals(war));
+        }
+
+        [Fact]
         public void DateValidator_FillsAMissingDateOrYearWithMaxYear()
         {
             var none = DateValidator.Validate(null);
