@@ -48,6 +48,9 @@ namespace TaldaTor.Shared
         public override object ReadJson(JsonReader reader, Type objectType, object existingValue, JsonSerializer serializer)
         {
             ICropShape shape = null;
+            // A null shape is stored as a JSON null and reads back as null.
+            if (reader.TokenType == JsonToken.Null)
+                return shape;
             JObject josonObj = JObject.Load(reader);
         
             // check whether object have rectangle type

@@ -22,6 +22,7 @@ namespace TaldaTor.Shared.Tests
             Assert.Equal(100, (int)stored["y"]);
             Assert.Equal(1000, (int)stored["imageHeightPixels"]);
             Assert.Equal(rect, JsonConvert.DeserializeObject<ICropShape>(json, Converter));
+            Assert.Null(JsonConvert.DeserializeObject<ICropShape>("null", Converter));
         }
 
         [Fact]
