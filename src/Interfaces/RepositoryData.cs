@@ -155,8 +155,8 @@ namespace TaldaTor.Shared.Interfaces
 		/// <returns>A string</returns>
 		public override string ToString()
 		{
-			// Prints only _id.
-			return _id.ToString();
+			// A textual ID prints its text, and an empty one falls back to the number.
+			return string.IsNullOrEmpty(_sid) ? _id.ToString() : _sid;
 		}
 		/// <summary>
 		/// Compare two <see cref="RepositoryID">RepositoryID</see> structures for equality.
@@ -199,7 +199,7 @@ namespace TaldaTor.Shared.Interfaces
 		/// <returns>A hash code</returns>
 		public override int GetHashCode()
 		{
-			// The hash is the id itself, matching the _id-only equality below.
+			// The hash is the id itself; equal IDs have equal _id, so equal hashes.
 			return _id;
 		}
 		/// <summary>
@@ -210,8 +210,8 @@ namespace TaldaTor.Shared.Interfaces
 		/// <returns><b>True</b> if the two instances are equals</returns>
 		public bool Equals(RepositoryID other)
 		{
-			// Only _id takes part in equality, consistent with GetHashCode.
-			return (_id == other._id);
+			// Both the number and the text must match, so two textual IDs, which both hold 0, differ.
+			return (_id == other._id) && (_sid == other._sid);
 		}
 		/// <summary>
 		/// Compare this instance of a <see cref="RepositoryID">RepositoryID</see> to an integer.
@@ -220,8 +220,9 @@ namespace TaldaTor.Shared.Interfaces
 		/// <returns><b>True</b> if the two instances are equals</returns>
 		public bool Equals(int other)
 		{
-			// Lets a RepositoryID be compared with a raw int without conversion.
-			return (_id == other);
+			// Lets a RepositoryID be compared with a raw int without conversion; only a numeric one
+			// can equal it.
+			return string.IsNullOrEmpty(_sid) && (_id == other);
 		}
 		#endregion Object equality and compare
 	}

@@ -25,6 +25,9 @@ namespace TaldaTor.Shared.Tests
             Assert.True(((PublicationID)12).Equals(12) && (int)(PublicationID)12 == 12);
             Assert.Equal("12", ((PersonID)12).ToString());
             Assert.False(((PersonID)12).Equals((PersonID)13));
+            Assert.Equal("R1", ((RepositoryID)"R1").ToString());
+            Assert.NotEqual((RepositoryID)"R1", (RepositoryID)"R2");
+            Assert.NotEqual(RepositoryID.None, (RepositoryID)"R1");
         }
 
         [Fact]
