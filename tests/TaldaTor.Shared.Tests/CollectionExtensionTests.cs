@@ -28,6 +28,7 @@ namespace TaldaTor.Shared.Tests
             var bytes = new Dictionary<int, byte[]> { { 1, new byte[] { 1, 2 } } };
             Assert.True(bytes.ContentEquals(new Dictionary<int, byte[]> { { 1, new byte[] { 1, 2 } } }));
             Assert.False(bytes.ContentEquals(new Dictionary<int, byte[]> { { 1, new byte[] { 1, 3 } } }));
+            Assert.False(bytes.ContentEquals(new Dictionary<int, byte[]> { { 1, null } }));
         }
 
         [Fact]

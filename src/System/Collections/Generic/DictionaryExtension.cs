@@ -38,7 +38,7 @@ namespace System.Collections.Generic
                     var kvpValueAsByteArray = kvp.Value as byte[];
                     if (kvpValueAsByteArray != null)
                     {
-                        if (!kvpValueAsByteArray.SequenceEqual((byte[])(object)value)) return false;
+                        if (!((object)value is byte[] other && kvpValueAsByteArray.SequenceEqual(other))) return false;
                     } 
                     else
                         return false;
