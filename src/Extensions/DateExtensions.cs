@@ -66,9 +66,10 @@ namespace TaldaTor.Shared.Extensions
 			{
 				var text = ((TextDate) dt).Text;
 				uint n;
-				// "12000" is written with STX in front and decodes back as text rather than as an
-				// encoded number.
-				if (uint.TryParse(text, out n))
+				var parts = text.Split(':');
+				// "12000" and "12:34" are written with STX in front and decode back as text rather
+				// than as an encoded number or range.
+				if (uint.TryParse(text, out n) || ((parts.Length == 2) && uint.TryParse(parts[0], out n) && uint.TryParse(parts[1], out n)))
 					text = $"{STX}{text}";
 				return text;
 			}

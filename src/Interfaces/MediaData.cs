@@ -171,10 +171,10 @@ namespace TaldaTor.Shared.Interfaces
 			// Orders by the number first. Textual IDs hold 0 there, so they sort before every
 			// positive numeric ID; e.g. "B" sorts before 5.
 			int n = _id.CompareTo(other._id);
-			// The text decides only when the numbers tie and this ID is textual. string.CompareTo
-			// ranks any text after null, so a textual ID sorts after a numeric 0.
-			if ((n == 0) && (_sid != null))
-				return _sid.CompareTo(other._sid);
+			// The text decides when the numbers tie. string.Compare ranks any text after null, so a
+			// textual ID sorts after a numeric 0 from either side.
+			if (n == 0)
+				return string.Compare(_sid, other._sid);
 			return n;
 		}
 		/// <summary>
