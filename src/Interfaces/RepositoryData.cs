@@ -142,8 +142,8 @@ namespace TaldaTor.Shared.Interfaces
 		/// </summary>
 		public bool IsValid
 		{
-			// Reads only _id.
-			get { return (_id > 0); }
+			// Textual IDs are valid whatever _id holds. Numeric ones are valid only above zero.
+			get { return (!string.IsNullOrEmpty(_sid) || (_id > 0)); }
 		}
 
 		#endregion Implicit type conversions

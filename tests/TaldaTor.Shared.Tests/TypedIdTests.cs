@@ -39,6 +39,7 @@ namespace TaldaTor.Shared.Tests
             Assert.False(((RelationshipID)0).IsValid);
             Assert.False(((MediaID)0).IsValid);
             Assert.True(((MediaID)1).IsValid);
+            Assert.True(((RepositoryID)"R1").IsValid);
         }
 
         [Fact]
