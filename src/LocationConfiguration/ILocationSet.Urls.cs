@@ -2,7 +2,7 @@ using System;
 
 namespace TaldaTor.Shared.LocationConfiguration
 {
-/// <summary>与用户进行交互所需的资源 URL（如联系表单 URL）的访问器</summary>
+/// <summary>Accessors for the resource URLs needed to interact with the user, such as the contact form URL</summary>
 public partial interface ILocationSet : IDisposable
 {
 /// <summary>
@@ -791,20 +791,5 @@ Uri GetMediaBaseURL { get; }
 ///</remarks>
 Uri GetAncestryGetMediaThumbnailURLWithMediaID(string media);
 Uri CloudCGLookupURL { get; }
-}
-}
-
-namespace TaldaTor.Shared.Migration
-{
-/// <summary>
-/// Interface for population access of persons in the Content Database
-/// </summary>
-public interface IDFProvider
-{
-/// <summary>
-/// Gets the number of persons in the Content Database
-/// </summary>
-/// <returns>the number of persons in the Content Database</returns>
-long GetCount();
 }
 }
