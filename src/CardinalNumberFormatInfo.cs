@@ -14,9 +14,9 @@ namespace TaldaTor.Shared
 		{
 			if (format == "G" && arg is int)
 			{
-				int num = (int)arg;
-				return (num >= 0 && num <= 10 ? Resources.ResourceManager.GetString("Cardinal_" + num) : null)
-					?? num.ToString(CultureInfo.InvariantCulture);
+				int number = (int)arg;
+				return (number >= 0 && number <= 10 ? Resources.ResourceManager.GetString("Cardinal_" + number) : null)
+					?? number.ToString(CultureInfo.InvariantCulture);
 			}
 			return base.InnerFormat(format, arg, formatProvider);
 		}

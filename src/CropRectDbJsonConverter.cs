@@ -51,10 +51,10 @@ namespace TaldaTor.Shared
             // A null shape is stored as a JSON null and reads back as null.
             if (reader.TokenType == JsonToken.Null)
                 return shape;
-            JObject josonObj = JObject.Load(reader);
+            JObject jsonObj = JObject.Load(reader);
         
             // check whether object have rectangle type
-            JProperty typeProp = josonObj.Property(kTypePropName);
+            JProperty typeProp = jsonObj.Property(kTypePropName);
             // A missing "type" property leaves typeProp null, so this line throws
             // NullReferenceException.
             string type = typeProp.ToObject<string>();
@@ -70,7 +70,7 @@ namespace TaldaTor.Shared
                 string croppedFileHash = String.Empty;
                 // Property names match case-insensitively, unknown properties are ignored, and any
                 // missing value stays at 0 or an empty string.
-                foreach (JProperty prop in josonObj.Properties())
+                foreach (JProperty prop in jsonObj.Properties())
                 {
                     JToken jsonVal = prop.Value;
                     

@@ -207,14 +207,14 @@ namespace TaldaTor.Shared {
             /// gives "New York".
             /// </summary>
             private string InitialCap(string s) {
-                string s2 = "";
+                string result = "";
                 foreach (string word in s.Split(' ')) {
                     if (!string.IsNullOrEmpty(word)) {
-                        s2 += char.ToUpper(word[0]).ToString();
-                        s2 += word.Substring(1, word.Length - 1) + " ";
+                        result += char.ToUpper(word[0]).ToString();
+                        result += word.Substring(1, word.Length - 1) + " ";
                     }
                 }
-                return s2.Trim();
+                return result.Trim();
             }
         }
 

@@ -172,15 +172,15 @@ namespace TaldaTor.Shared
 				// A false result can still leave spouseParts filled. One part means a plain
 				// surname, and three or more a multiply hyphenated one.
 				bool spouseIsHyphenated = TrySplitTwoPartsHyphenatedFamilyName(spouse?.Name?.FamilyName, out spouseParts);
-				bool spouseHasHeadlessSurname = spouseParts != null && spouseParts.Length == 1;
-				bool spouseIsTripleBarred = spouseParts != null && spouseParts.Length > 2;
+				bool spouseHasPlainSurname = spouseParts != null && spouseParts.Length == 1;
+				bool spouseIsMultiplyHyphenated = spouseParts != null && spouseParts.Length > 2;
 				// With father "A-B", a spouse named "C" or "C-D" gives "A-C". A spouse with three
 				// or more parts keeps "A-B". No spouse surname gives "A-".
-				if (spouseIsHyphenated || spouseHasHeadlessSurname)
+				if (spouseIsHyphenated || spouseHasPlainSurname)
 				{
 					return parts.First() + '-' + spouseParts.First();
 				}
-				else if (spouseIsTripleBarred)
+				else if (spouseIsMultiplyHyphenated)
 				{
 					return person.Name.FamilyName;
 				}

@@ -1,4 +1,4 @@
-#region Logos
+#region Usings
 
 using System.Collections.Generic;
 

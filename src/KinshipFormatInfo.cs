@@ -100,12 +100,12 @@ namespace TaldaTor.Shared
 		{
 			// The current UI culture's resources are tried first, and the fallback culture only
 			// when they have no entry.
-			string x = Resources.ResourceManager.GetString(name);
-			if (x == null && this._fallbackCulture != null)
+			string value = Resources.ResourceManager.GetString(name);
+			if (value == null && this._fallbackCulture != null)
 			{
-				x = Resources.ResourceManager.GetString(name, this._fallbackCulture);
+				value = Resources.ResourceManager.GetString(name, this._fallbackCulture);
 			}
-			return x;
+			return value;
 		}
 
 		protected string Ungenderize(string term, int numChars)

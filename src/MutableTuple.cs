@@ -23,9 +23,9 @@ namespace TaldaTor.Shared
       if (obj == null || GetType() != obj.GetType())
         return false;
 
-      var objAsTupple = obj as MutableTuple<T1, T2>;
-      return Equals(Item1, objAsTupple.Item1) &&
-        Equals(Item2, objAsTupple.Item2);
+      var other = obj as MutableTuple<T1, T2>;
+      return Equals(Item1, other.Item1) &&
+        Equals(Item2, other.Item2);
     }
 
     public override int GetHashCode()

@@ -13,8 +13,8 @@ namespace TaldaTor.Shared
 		{
 			if (format == "G" && arg is int)
 			{
-				int num = (int)arg;
-				int lastTwo = Math.Abs(num % 100);
+				int number = (int)arg;
+				int lastTwo = Math.Abs(number % 100);
 				string suffix;
 				if (lastTwo >= 11 && lastTwo <= 13)
 				{
@@ -30,7 +30,7 @@ namespace TaldaTor.Shared
 						default: suffix = "th"; break;
 					}
 				}
-				return num.ToString(CultureInfo.InvariantCulture) + suffix;
+				return number.ToString(CultureInfo.InvariantCulture) + suffix;
 			}
 			return base.InnerFormat(format, arg, formatProvider);
 		}

@@ -53,15 +53,15 @@ namespace TaldaTor.Shared
       {
         while (item == null)
         {
-          var index = _objects.FindIndex(item1 => item1.Captured == false);
-          // With no free slot, tmp is default, and its null Item sends the loop on to grow or
+          var index = _objects.FindIndex(slot => slot.Captured == false);
+          // With no free slot, store is default, and its null Item sends the loop on to grow or
           // wait.
-          var tmp = index >= 0 ? _objects[index] : default(Store);
-          if (tmp.Item != null)
+          var store = index >= 0 ? _objects[index] : default(Store);
+          if (store.Item != null)
           {
-            tmp.Captured = true;
-            _objects[index] = tmp;
-            item = tmp.Item;
+            store.Captured = true;
+            _objects[index] = store;
+            item = store.Item;
             break;
           }
 
@@ -101,12 +101,12 @@ namespace TaldaTor.Shared
       lock (_syncObject)
       {
         // Matched by reference; an item that did not come from this pool is ignored.
-        var index = _objects.FindIndex(item1 => (object)item1.Item == (object)releasedItem);
-        var item = index >= 0 ? _objects[index] : default(Store);
-        if (item.Item != null)
+        var index = _objects.FindIndex(slot => (object)slot.Item == (object)releasedItem);
+        var store = index >= 0 ? _objects[index] : default(Store);
+        if (store.Item != null)
         {
-          item.Captured = false;
-          _objects[index] = item;
+          store.Captured = false;
+          _objects[index] = store;
           _freeElementWaiter.Set();
         }
       }

@@ -26,10 +26,10 @@ namespace TaldaTor.Shared
         {
           Hit();
           Value retVal = null;
-          WeakReference<Value> value;
+          WeakReference<Value> weakRef;
           // A dead reference found on lookup is removed at once, and the caller gets null, just as
           // on a miss.
-          if (_cache.TryGetValue(key, out value) == true && value.TryGetTarget(out retVal) == false)
+          if (_cache.TryGetValue(key, out weakRef) == true && weakRef.TryGetTarget(out retVal) == false)
           {
             _cache.Remove(key);
           }
@@ -63,10 +63,10 @@ namespace TaldaTor.Shared
       lock (_sync)
       {
         Value retVal = null;
-        if (_cache.TryGetValue(key, out var value) == true)
+        if (_cache.TryGetValue(key, out var weakRef) == true)
         {
           // Yields null if the target was already collected; the entry is removed either way.
-          value.TryGetTarget(out retVal);
+          weakRef.TryGetTarget(out retVal);
           _cache.Remove(key);
         }
         else
@@ -117,10 +117,10 @@ namespace TaldaTor.Shared
       {
         // Gathered into a list first, because the dictionary cannot be changed while it is
         // enumerated.
-        var oldNulls = _cache.Where(kv => kv.Value.TryGetTarget(out var value) == false).ToList();
-        foreach (var oldNull in oldNulls)
+        var deadEntries = _cache.Where(kv => kv.Value.TryGetTarget(out var value) == false).ToList();
+        foreach (var deadEntry in deadEntries)
         {
-          _cache.Remove(oldNull.Key);
+          _cache.Remove(deadEntry.Key);
         }
 
         if (recreateStorage == true)

@@ -1,10 +1,10 @@
 namespace TaldaTor.Shared.Interfaces
 {
 	/// <summary>
-	/// IntegralID is a type parameter name, not a type; IPerson binds it to int.
+	/// IPerson binds TID to int.
 	/// </summary>
-	public interface IIntegralIdentifiable<IntegralID>
+	public interface IIntegralIdentifiable<TID>
 	{
-		IntegralID IDIntegral { get;}
+		TID IDIntegral { get;}
 	}
 }
