@@ -64,7 +64,7 @@ namespace TaldaTor.Shared {
         }
 
         private string FormatFact(string format, IFact arg, IFormatProvider formatProvider) {
-            IFact val = (IFact)arg;
+            IFact val = arg;
             string result = string.Empty;
             switch (format) {
                 case "G":
@@ -98,7 +98,7 @@ namespace TaldaTor.Shared {
                 case PlaceText:
                     // This branch uses the place's parameterless ToString, so PlaceFormat and
                     // PlaceFormatter do not apply here.
-                    if (val.Place != null) result = ((IFormattableEx)val.Place).ToString();
+                    if (val.Place != null) result = val.Place.ToString();
                     if (!string.IsNullOrEmpty(val.Text)) {
                         if (result != string.Empty) result += "; ";
                         result += val.Text;

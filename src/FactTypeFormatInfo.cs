@@ -24,7 +24,7 @@ namespace TaldaTor.Shared {
         }
 
         private string FormatFactType(string format, IFactType arg, IFormatProvider formatProvider) {
-            IFactType val = (IFactType)arg;
+            IFactType val = arg;
             switch (format) {
                 case "G":
                     return val.Label;

@@ -20,7 +20,7 @@ namespace TaldaTor.Shared
 
 		public static KinshipFormatInfo Default
 		{
-			get { return (KinshipFormatInfo)GetDefault<IKinship, RegexKinshipFormatInfo>(); }
+			get { return GetDefault<IKinship, RegexKinshipFormatInfo>(); }
 		}
 
 		private CultureInfo _fallbackCulture;

@@ -52,7 +52,7 @@ namespace TaldaTor.Shared
       }
       else
       {
-        result = default(T); ;
+        result = default(T);
       }
 
       if (result == null)

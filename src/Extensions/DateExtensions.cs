@@ -85,12 +85,11 @@ namespace TaldaTor.Shared.Extensions
 		public static int GetDate1(this string encoded)
 		{
 			uint n;
-			var enc = encoded;
-			if (enc == null) 
+			if (encoded == null) 
                 return 0;
-			if (uint.TryParse(enc, out n))
+			if (uint.TryParse(encoded, out n))
 				return (int)n;
-			var parts = enc.Split(':');
+			var parts = encoded.Split(':');
 			if ((parts.Length == 2) && uint.TryParse(parts[0], out n))
 				return (int)n;
 			return 0;
@@ -102,10 +101,9 @@ namespace TaldaTor.Shared.Extensions
 		public static int GetDate2(this string encoded)
 		{
 			uint n;
-			var enc = encoded;
-			if (enc == null) 
+			if (encoded == null) 
                 return 0;
-			var parts = enc.Split(':');
+			var parts = encoded.Split(':');
 			if ((parts.Length == 2) && uint.TryParse(parts[1], out n))
 				return (int)n;
 			return 0;
