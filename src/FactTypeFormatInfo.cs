@@ -14,7 +14,7 @@ namespace TaldaTor.Shared {
             // cached under their number; all others use the base key.
             FactTypeID id = (FactTypeID)0;
             if (obj is IFactType) id = (obj as IFactType).ID;
-            if (id.IsValid && (int)id < 1000) return id.ToString();
+            if (id.IsValid && (int)id < FactTypeID.UserDefined) return id.ToString();
             return base.GetCacheKey(obj);
         }
         protected override string InnerFormat(string format, object obj, IFormatProvider formatProvider) {

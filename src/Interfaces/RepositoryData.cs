@@ -11,7 +11,7 @@ namespace TaldaTor.Shared.Interfaces
 		/// <summary>
 		/// ID of this repository
 		/// </summary>
-		public RepositoryID ID = 0;
+		public RepositoryID ID = RepositoryID.None;
 		/// <summary>
 		/// The name of the repository
 		/// </summary>
